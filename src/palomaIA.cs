@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class palomaIA : UnityEngine.MonoBehaviour
+{
+    public float velocidad = 0.5f;
+    public float velX = 0.5f;
+
+    public virtual void Start()
+    {
+        // Half chance to fly left instead of right.
+        var rand = UnityEngine.Random.value * 6;
+        if (rand < 3)
+            velX *= -1;
+    }
+
+    public virtual void Update()
+    {
+        var randMin = UnityEngine.Random.value;
+        // Base velocidad and velX are added per frame without deltaTime, so speed depends on frame
+        // rate; only the random part is scaled.
+        var nuevaY = transform.position.y + (velocidad + randMin * Time.deltaTime);
+        var posicionY = transform.position;
+        posicionY.y = nuevaY;
+        transform.position = posicionY;
+        var nuevaX = transform.position.x + (velX + randMin * Time.deltaTime);
+        var posicionX = transform.position;
+        posicionX.x = nuevaX;
+        transform.position = posicionX;
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class posEscalaRandom : MonoBehaviour
+{
+    public float pos1X;
+    public float pos2X = 1.0f;
+    public float pos1Y;
+    public float pos2Y = 1.0f;
+    public float pos1Z;
+    public float pos2Z = 1.0f;
+
+    public virtual void Start()
+    {
+        // Offsets from the placed position, not an absolute spot; each axis independently within
+        // its range.
+        var newPos = transform.position + new Vector3(UnityEngine.Random.Range(pos1X, pos2X), UnityEngine.Random.Range(pos1Y, pos2Y), UnityEngine.Random.Range(pos1Z, pos2Z));
+        transform.position = newPos;
+    }
+}
