@@ -19,6 +19,19 @@ public class FinalizarEtapa : MonoBehaviour {
 	
 	}
 	/// <summary>
+	/// The player reaching the end unlocks the next stage, switches to the final camera, plays the
+	/// winning sound and shows the panel.
+	/// </summary>
+	public void OnTriggerEnter (Collider c) {
+		if(c.tag == "Player"){
+			PlayerPrefs.SetInt(PlayerPrefsNivelSiguiente, 1);
+			MainCamara.enabled = false;
+			CamaraFinal.enabled = true;
+			quienTieneSonidoGanador1.audio.Play();
+			GUIFINAL = true;
+		}
+	}
+	/// <summary>
 	/// End-of-stage panel, shown when GUIFINAL is set: replay, world menu, or next stage.
 	/// </summary>
 	public void OnGUI()

@@ -434,15 +434,14 @@ public class MainMenu_Interfaz : MonoBehaviour
                     boton_Play_2_9_Block,
                     "Etapa2-9"
                 );
-                // World 2 passes the same key as world 1's tenth button, so both share one unlock
-                // flag and one load target.
+                // The tenth button of world 2 opens world 2's boss intro, "EtapaBossIntro2".
                 botonEtapa(
                     offsetBotoneStages * 5,
                     0.4f - offsetBotoneStagesy,
                     0.16f,
                     boton_Play_2_10,
                     boton_Play_2_10_Block,
-                    "EtapaBossIntro1"
+                    "EtapaBossIntro2"
                 );
             }
 
