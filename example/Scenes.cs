@@ -92,10 +92,7 @@ public static class Scenes
 		core.guiRecuperarVida = Prefab("VidaExtra");
 		core.player = player.transform;
 
-		var popup = Engine.Prefab(Add<LogroDesbloqueado>("LogroGUI"));
-		popup.texto = Add<GUIText>("Texto", Vector3.zero, popup.transform);
-		popup.textoSombra = Add<GUIText>("TextoSombra", Vector3.zero, popup.transform);
-		Add<LOGROS>("LOGROS").logroGUI = popup.transform;
+		Add<LOGROS>("LOGROS").logroGUI = Popup("ES").transform;
 
 		var puntos = Engine.Prefab(Add<aniadirPuntos>("Puntos"));
 		var brain = Add<alTocarCambiarTransformTrigger>("Cerebro", new Vector3(3, 0, 0));
@@ -111,6 +108,16 @@ public static class Scenes
 		triggers.Clear();
 		triggers.Add(brain.gameObject);
 		triggers.Add(end.gameObject);
+	}
+
+	/// <summary>The achievement popup template: LogroDesbloqueado with its text and shadow.</summary>
+	public static LogroDesbloqueado Popup(string idioma)
+	{
+		var popup = Add<LogroDesbloqueado>("LogroGUI");
+		popup.idioma = idioma;
+		popup.texto = Add<GUIText>("Texto", Vector3.zero, popup.transform);
+		popup.textoSombra = Add<GUIText>("TextoSombra", Vector3.zero, popup.transform);
+		return Engine.Prefab(popup);
 	}
 
 	public static Texture[] Textures(string name, int count)

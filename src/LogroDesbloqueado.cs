@@ -49,7 +49,7 @@ public class LogroDesbloqueado : MonoBehaviour {
 		}
 		case 5:{
 			texto.text = "¡ya son VEINTE veces jugando!";
-			textoSombra.text = "¡ya son VEINTE veces jugando";
+			textoSombra.text = "¡ya son VEINTE veces jugando!";
 			PlayerPrefs.SetInt("ID5",1);	
 			break;
 		}
@@ -267,7 +267,249 @@ public class LogroDesbloqueado : MonoBehaviour {
 		}
 	}
 	public virtual void IdiomaEN () {
-		
+		// The same achievements as IdiomaES, in English.
+		switch(IDLogro){
+		case 1:{
+			texto.text = "First time!";
+			textoSombra.text = "First time!";
+			PlayerPrefs.SetInt("ID1",1);
+			break;
+		}
+		case 2:{
+			texto.text = "three times here!";
+			textoSombra.text = "three times here!";
+			PlayerPrefs.SetInt("ID2",1);
+			break;
+		}
+		case 3:{
+			texto.text = "six times playing!";
+			textoSombra.text = "six times playing!";
+			PlayerPrefs.SetInt("ID3",1);
+			break;
+		}
+		case 4:{
+			texto.text = "fifteen times playing!";
+			textoSombra.text = "fifteen times playing!";
+			PlayerPrefs.SetInt("ID4",1);
+			break;
+		}
+		case 5:{
+			texto.text = "that's TWENTY times playing!";
+			textoSombra.text = "that's TWENTY times playing!";
+			PlayerPrefs.SetInt("ID5",1);
+			break;
+		}
+		case 6:{
+			texto.text = "FIFTY times and you don't stop!";
+			textoSombra.text = "FIFTY times and you don't stop!";
+			PlayerPrefs.SetInt("ID6",1);
+			break;
+		}
+		case 7:{
+			texto.text = "100 times!";
+			textoSombra.text = "100 times!";
+			PlayerPrefs.SetInt("ID7",1);
+			break;
+		}
+		case 8:{
+			texto.text = "200 times, it's an addiction!!";
+			textoSombra.text = "200 times, it's an addiction!!";
+			PlayerPrefs.SetInt("ID8",1);
+			break;
+		}
+		case 9:{
+			texto.text = "Magnetic!";
+			textoSombra.text = "Magnetic!";
+			PlayerPrefs.SetInt("ID9",1);
+			break;
+		}
+		case 10:{
+			texto.text = "Faaaaaaaast";
+			textoSombra.text = "Faaaaaaaast";
+			PlayerPrefs.SetInt("ID10",1);
+			break;
+		}
+		case 11:{
+			texto.text = "Boo!";
+			textoSombra.text = "Boo!";
+			PlayerPrefs.SetInt("ID11",1);
+			break;
+		}
+		case 12:{
+			texto.text = "GIANT";
+			textoSombra.text = "GIANT";
+			PlayerPrefs.SetInt("ID12",1);
+			break;
+		}
+		case 13:{
+			texto.text = "dead, again. . .";
+			textoSombra.text = "dead, again. . .";
+			PlayerPrefs.SetInt("ID13",1);
+			break;
+		}
+		case 14:{
+			texto.text = "You died 10 times";
+			textoSombra.text = "You died 10 times";
+			PlayerPrefs.SetInt("ID14",1);
+			break;
+		}
+		case 15:{
+			texto.text = "You died 20 times";
+			textoSombra.text = "You died 20 times";
+			PlayerPrefs.SetInt("ID15",1);
+			break;
+		}
+		case 16:{
+			texto.text = "suicide machine!";
+			textoSombra.text = "suicide machine!";
+			PlayerPrefs.SetInt("ID16",1);
+			break;
+		}
+		case 17:{
+			texto.text = "5 sec. flying";
+			textoSombra.text = "5 sec. flying";
+			PlayerPrefs.SetInt("ID17",1);
+			break;
+		}
+		case 18:{
+			texto.text = "7 sec. in the sky";
+			textoSombra.text = "7 sec. in the sky";
+			PlayerPrefs.SetInt("ID18",1);
+			break;
+		}
+		case 19:{
+			texto.text = "Flying zombie";
+			textoSombra.text = "Flying zombie";
+			PlayerPrefs.SetInt("ID19",1);
+			break;
+		}
+		case 20:{
+			texto.text = "you killed a person!";
+			textoSombra.text = "you killed a person!";
+			PlayerPrefs.SetInt("ID20",1);
+			break;
+		}
+		case 21:{
+			texto.text = "you have killed 5 people!";
+			textoSombra.text = "you have killed 5 people!";
+			PlayerPrefs.SetInt("ID21",1);
+			break;
+		}
+		case 22:{
+			texto.text = "10 humans!";
+			textoSombra.text = "10 humans!";
+			PlayerPrefs.SetInt("ID22",1);
+			break;
+		}
+		case 23:{
+			texto.text = "25 fewer humans";
+			textoSombra.text = "25 fewer humans";
+			PlayerPrefs.SetInt("ID23",1);
+			break;
+		}
+		case 24:{
+			texto.text = "50 humans have died";
+			textoSombra.text = "50 humans have died";
+			PlayerPrefs.SetInt("ID24",1);
+			break;
+		}
+		case 25:{
+			texto.text = "human killer!!!";
+			textoSombra.text = "human killer!!!";
+			PlayerPrefs.SetInt("ID25",1);
+			break;
+		}
+		case 26:{
+			texto.text = "PIG KILLER";
+			textoSombra.text = "PIG KILLER";
+			PlayerPrefs.SetInt("ID26",1);
+			break;
+		}
+		case 27:{
+			texto.text = "ARMY DESTROYER";
+			textoSombra.text = "ARMY DESTROYER";
+			PlayerPrefs.SetInt("ID27",1);
+			break;
+		}
+		case 28:{
+			texto.text = "ZOMBIE APOCALYPSE";
+			textoSombra.text = "ZOMBIE APOCALYPSE";
+			PlayerPrefs.SetInt("ID28",1);
+			break;
+		}
+		case 29:{
+			texto.text = "100 brains";
+			textoSombra.text = "100 brains";
+			PlayerPrefs.SetInt("ID29",1);
+			break;
+		}
+		case 30:{
+			texto.text = "1000 brains! nom nom";
+			textoSombra.text = "1000 brains! nom nom";
+			PlayerPrefs.SetInt("ID30",1);
+			break;
+		}
+		case 31:{
+			texto.text = "2000 brains! nom nom";
+			textoSombra.text = "2000 brains! nom nom";
+			PlayerPrefs.SetInt("ID31",1);
+			break;
+		}
+		case 32:{
+			texto.text = "3000 brains! I'm fat. . .";
+			textoSombra.text = "3000 brains! I'm fat. . .";
+			PlayerPrefs.SetInt("ID32",1);
+			break;
+		}
+		case 33:{
+			texto.text = "1 Kilometer!";
+			textoSombra.text = "1 Kilometer!";
+			PlayerPrefs.SetInt("ID33",1);
+			break;
+		}
+		case 34:{
+			texto.text = "10 Kilometers!";
+			textoSombra.text = "10 Kilometers!";
+			PlayerPrefs.SetInt("ID34",1);
+			break;
+		}
+		case 35:{
+			texto.text = "50 Kilometers!";
+			textoSombra.text = "50 Kilometers!";
+			PlayerPrefs.SetInt("ID35",1);
+			break;
+		}
+		case 36:{
+			texto.text = "100 Kilometers!";
+			textoSombra.text = "100 Kilometers!";
+			PlayerPrefs.SetInt("ID36",1);
+			break;
+		}
+		case 37:{
+			texto.text = "500 Kms. Poor walker!";
+			textoSombra.text = "500 Kms. Poor walker!";
+			PlayerPrefs.SetInt("ID37",1);
+			break;
+		}
+		case 38:{
+			texto.text = "you are powerful!";
+			textoSombra.text = "you are powerful!";
+			PlayerPrefs.SetInt("ID38",1);
+			break;
+		}
+		case 39:{
+			texto.text = "50 mutations";
+			textoSombra.text = "50 mutations";
+			PlayerPrefs.SetInt("ID39",1);
+			break;
+		}
+		case 40:{
+			texto.text = "100 mutations";
+			textoSombra.text = "100 mutations";
+			PlayerPrefs.SetInt("ID40",1);
+			break;
+		}
+		}
 	}
 
 }
