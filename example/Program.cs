@@ -23,6 +23,7 @@ public static class Program
 		Say("tap the title");
 		Frames(1, () => Engine.Touch(TouchPhase.Began, new Vector2(640, 360), Vector2.zero));
 		Frames(60, Finger);
+		Console.WriteLine("camera clip: " + GameObject.Find("Main Camera").GetComponent<Animation>().lastPlayed);
 		Show();
 
 		Say("pick world 1");

@@ -104,8 +104,11 @@ namespace UnityEngine
             }
             Each("Update");
             foreach (var b in Scripts())
+            {
+                if (!Alive(b, false)) b.coroutines.Clear();
                 foreach (var co in b.coroutines.ToArray())
-                    if (Alive(b, false) && Ready(co) && !Step(b, co)) b.coroutines.Remove(co);
+                    if (Ready(co) && !Step(b, co)) b.coroutines.Remove(co);
+            }
             GUI.BeginFrame();
             Each("OnGUI");
             foreach (var d in destroys.ToArray())

@@ -79,7 +79,7 @@ namespace UnityEngine
             set { this = Euler(value); }
         }
 
-        static float Wrap(float a) { a %= 360; if (a < 0) a += 360; if (a >= 359.9999f) a = 0; return a; }
+        static float Wrap(float a) { a %= 360; if (a < 0) a += 360; if (a >= 359.9999f || a == 0) a = 0; return a; }
 
         public static Quaternion LookRotation(Vector3 forward, Vector3 up)
         {
