@@ -132,5 +132,5 @@ namespace UnityEngine
         public Vector2 deltaPosition;
     }
 
-    public enum KeyCode { None, UpArrow, DownArrow, LeftArrow, RightArrow, Space, Escape }
+    public enum KeyCode { None, UpArrow }
 }

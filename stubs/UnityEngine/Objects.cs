@@ -53,7 +53,6 @@ namespace UnityEngine
         internal bool activeSelf = true, prefab;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
