@@ -73,7 +73,7 @@ transform.position = posFinal ;
 if (Tiempo >= Time . time == false) {
 Tiempo = Time . time + tiempo ;
 if (velocidad <= 0 == false) velocidad -= 0.01f ;
-if (velocidad >= 0 == false) velocidad += 0.01f ;
+else if (velocidad >= 0 == false) velocidad += 0.01f ;
 }
 }
 }

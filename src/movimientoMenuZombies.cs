@@ -147,11 +147,11 @@ public class movimientoMenuZombies : MonoBehaviour
         if (!(Tiempo >= Time.time))
         {
             Tiempo = Time.time + tiempo;
-            // Both checks run in sequence, but a speed that crosses zero in one step is not pushed
-            // back.
+            // Only one check runs per step, so a speed that crosses zero in one step is left there
+            // and snapped to zero on the next frame.
             if (!(velocidad <= 0))
                 velocidad -= 0.01f;
-            if (!(velocidad >= 0))
+            else if (!(velocidad >= 0))
                 velocidad += 0.01f;
         }
     }

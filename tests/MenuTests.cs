@@ -142,6 +142,20 @@ public class MenuTests : Game
 		scroll.transform.position = new Vector3(-5, 0, 0);
 		Run(1);
 		Assert.Equal(0, scroll.transform.position.x);
+		scroll.minPos = -10000;
+		DragRightComesToRest(scroll, () => scroll.velocidad);
+	}
+
+	// A fast drag to the right eases to a speed of 0 and the scroller stands still.
+	static void DragRightComesToRest(MonoBehaviour scroll, System.Func<float> speed)
+	{
+		scroll.transform.position = new Vector3(150, 0, 0);
+		Swipe(150);
+		Run(2000);
+		Assert.Equal(0, speed());
+		float x = scroll.transform.position.x;
+		Run(10);
+		Assert.Equal(x, scroll.transform.position.x);
 	}
 
 	[Fact]
@@ -152,6 +166,8 @@ public class MenuTests : Game
 		menu.rect = new Rect(0.4f, 0.4f, 0.2f, 0.2f);
 		Run(1);
 		Assert.Equal(260, menu.transform.position.x);
+		menu.minPos = -10000;
+		DragRightComesToRest(menu, () => menu.velocidad);
 		menu.transform.position = new Vector3(20, 0, 0);
 		Run(2);
 		Assert.Null(Drawn("botonPlay"));
