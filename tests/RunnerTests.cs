@@ -89,14 +89,27 @@ public class RunnerTests : Game
 		runner.CuerpoMuerto = Scenes.Prefab("CuerpoMuerto");
 		runner.puertas = Scenes.Prefab("Puertas");
 		runner.velocidadSalto = 10;
-		Run(5);
+		runner.tiempoSalto = 0.2f;
+		// The test stands in for collision: the ground is at y = 30.
+		System.Action ground = () =>
+		{
+			var p = runner.transform.position;
+			if (p.y < 30) runner.transform.position = new Vector3(p.x, 30, p.z);
+			controller.isGrounded = p.y <= 30;
+		};
+		Run(5, ground);
 		Assert.Equal(0.05f, runner.transform.position.x, 4);
-		Run(1, () => Engine.Axis("Vertical", 1));
+		Run(1, () => { ground(); Engine.Axis("Vertical", 1); });
 		Assert.Equal("iniciarSalto", runner.estado);
-		controller.isGrounded = false;
-		Run(10);
+		Run(3, ground);
 		Assert.True(runner.transform.position.y > 30);
 		Assert.Equal("jump", runner.zombi.GetComponent<Animation>().lastPlayed);
+		Run(200, ground);
+		Assert.Equal("enSuelo", runner.estado);
+		Run(10, ground);
+		Assert.Equal(30, runner.transform.position.y);
+		Run(1, () => { ground(); Engine.Axis("Vertical", 1); });
+		Assert.Equal("iniciarSalto", runner.estado);
 		runner.transform.position = new Vector3(0, 10, 0);
 		Run(3);
 		Assert.True(runner == null);
@@ -180,13 +193,16 @@ public class RunnerTests : Game
 		Run(1, () => Engine.Touch(TouchPhase.Stationary, new Vector2(640, 700), Vector2.zero));
 		Run(1);
 		Assert.Equal(0, Time.timeScale);
-		float t = Time.time;
-		Run(5);
+		float t = Time.time, x = Player().transform.position.x;
+		Run(25);
 		Assert.Equal(t, Time.time);
+		Assert.Equal(x, Player().transform.position.x);
 		Press("Resume");
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(0, Player().GetComponent<Rigidbody>().velocity.x);
 		Assert.False(CORE.pausa);
+		Run(5);
+		Assert.True(Player().transform.position.x > x);
 		CORE.pausa = true;
 		Run(1);
 		Press("exit");
@@ -439,11 +455,17 @@ public class RunnerTests : Game
 		burner.gameObject.SendMessage("OnTriggerEnter", PlayerCollider());
 		Assert.NotNull(GameObject.Find("Player/Zombie/ZombieCuerpo/Fuego"));
 
-		var swing = Scenes.Add<Columpio>("Columpio");
+		var swing = Scenes.Add<Columpio>("Columpio", Player().transform.position + new Vector3(0, 2, 0));
+		swing.velZ = 180;
 		swing.gameObject.SendMessage("OnCollisionEnter", new Collision(Player(), Vector3.zero));
 		Assert.NotNull(GameObject.Find("Columpio/Player"));
+		Run(24);
+		// Hung 2 below the swing's pivot, the rider is carried up its arc as it turns toward 90 degrees.
+		var riding = Player().transform.position;
+		Assert.True(riding.y > 1);
 		swing.gameObject.SendMessage("OnCollisionExit", new Collision(Player(), Vector3.zero));
 		Assert.NotNull(GameObject.Find("CORE/Player"));
+		Assert.Equal(riding, Player().transform.position);
 
 		var dark = Scenes.Add<Oscurecer>("Oscurecer");
 		dark.color = new Color(0.1f, 0.1f, 0.1f, 1);

@@ -92,7 +92,14 @@ namespace UnityEngine
         /// <summary>Set by the host, which stands in for collision detection.</summary>
         public bool isGrounded;
         public void Move(Vector3 motion) { transform.position += motion; }
-        public bool SimpleMove(Vector3 speed) { transform.position += speed * Time.deltaTime; return isGrounded; }
+        float fall;
+        /// <summary>Moves at the speed's x and z; y is a fall that gravity speeds up until grounded.</summary>
+        public bool SimpleMove(Vector3 speed)
+        {
+            fall = isGrounded ? 0 : fall - 9.81f * Time.deltaTime;
+            transform.position += new Vector3(speed.x, fall, speed.z) * Time.deltaTime;
+            return isGrounded;
+        }
     }
 
     public class Camera : Behaviour { public float fieldOfView = 60; }

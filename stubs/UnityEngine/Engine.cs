@@ -94,11 +94,12 @@ namespace UnityEngine
             if (pendingLevel != null) Load();
             foreach (var b in Scripts()) if (!b.awoken && Alive(b, false)) { b.awoken = true; Call(b, "Awake", null); }
             foreach (var b in Scripts()) if (!b.started && Alive(b, true)) { b.started = true; Call(b, "Start", null); }
-            Each("FixedUpdate");
+            // Fixed steps follow scaled time: none run while the game is paused.
+            if (Time.timeScale != 0) Each("FixedUpdate");
             foreach (var go in scene.ToArray())
             {
                 var body = go.GetComponent<Rigidbody>();
-                if (body == null || go.destroyed || !go.activeInHierarchy) continue;
+                if (body == null || go.destroyed || !go.activeInHierarchy || Time.timeScale == 0) continue;
                 if (body.useGravity) body.velocity += new Vector3(0, -9.81f, 0) * Time.deltaTime;
                 go.tr.position += body.velocity * Time.deltaTime;
             }

@@ -187,8 +187,18 @@ namespace UnityEngine
 
         public Vector3 position
         {
-            get { Check(); return parentT == null ? localPos : parentT.position + localPos; }
-            set { Check(); localPos = parentT == null ? value : value - parentT.position; }
+            get { Check(); return parentT == null ? localPos : parentT.ToWorld(localPos); }
+            set { Check(); localPos = parentT == null ? value : parentT.ToLocal(value); }
+        }
+
+        // A child's local position goes through its parent's position, rotation and scale.
+        Vector3 Scale() { var s = parentT == null ? Vector3.one : parentT.Scale(); return new Vector3(s.x * localScale.x, s.y * localScale.y, s.z * localScale.z); }
+        Vector3 ToWorld(Vector3 p) { var s = Scale(); return position + rotation * new Vector3(p.x * s.x, p.y * s.y, p.z * s.z); }
+        Vector3 ToLocal(Vector3 w)
+        {
+            var s = Scale();
+            var d = new Quaternion(-rotation.x, -rotation.y, -rotation.z, rotation.w) * (w - position);
+            return new Vector3(s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
         }
         public Vector3 localEulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 up { get { return rotation * Vector3.up; } }
