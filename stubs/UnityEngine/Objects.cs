@@ -198,7 +198,7 @@ namespace UnityEngine
         {
             var s = Scale();
             var d = new Quaternion(-rotation.x, -rotation.y, -rotation.z, rotation.w) * (w - position);
-            return new Vector3(s.x == 0 ? 0 : d.x / s.x, s.y == 0 ? 0 : d.y / s.y, s.z == 0 ? 0 : d.z / s.z);
+            return new Vector3(d.x / s.x, d.y / s.y, d.z / s.z);
         }
         public Vector3 localEulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 up { get { return rotation * Vector3.up; } }
