@@ -85,6 +85,7 @@ public static class Scenes
 		core.GUIkms = Add<GUIText>("GUI_Kms");
 		core.GUIkmsSombra = Add<GUIText>("GUI_KmsSombra");
 		core.GUIPuntos = Add<GUITexture>("LOGO_CEREBROS");
+		core.GUIPuntos.transform.localScale = new Vector3(0.03f, 0.03f, 1); // below the 0.05 a point pulses it to
 		core.velocidaFiltro1 = Obj("Filtro1", Vector3.zero).transform;
 		core.velocidaFiltro2 = Obj("Filtro2", Vector3.zero).transform;
 		core.velocidaFiltro3 = Obj("Filtro3", Vector3.zero).transform;

@@ -30,10 +30,11 @@ public class AplicarDanio : MonoBehaviour {
 				// set it lower.
 				Time.timeScale = 1;
 			
-				// Continuous damage never clears aplicar, so it keeps hurting every frame after
-				// the first contact.
+				// Continuous damage never clears aplicar, so it keeps hurting once every tiempoDanio
+				// after the first contact.
 				if(danioContinuo==true){
-					if(isBoss==true){
+					if(isBoss==true && TiempoDanio < Time.time){
+						TiempoDanio = tiempoDanio + Time.time;
 						COREBoss.vida = (int)(COREBoss.vida - cantidad);
 						Instantiate(heridaZombie,this.transform.position,this.transform.rotation);
 					}else if(TiempoDanio < Time.time ){ 
@@ -74,7 +75,8 @@ public class AplicarDanio : MonoBehaviour {
 		if(c.tag== "Player"){ 
 			Transform zom1 = GameObject.Find("Zombie1").transform;
 			zom1.animation.CrossFade("jump");
-			audio.Play();
+			if(!audio.isPlaying)
+				audio.Play();
 		}
 	}
 		public float tiempoDanio = 0.1f;

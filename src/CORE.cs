@@ -56,22 +56,26 @@ public class CORE : MonoBehaviour {
 	public void Start (){
 		puntos = 0;
 		vida = (int)vidaMax;
+		escalaOriginal = GUIPuntos.transform.localScale.x;
+		maxTiempo = PlayerPrefs.GetInt("saltoMaximo");
 	}
 	public void Update (){
 		if(enSuelo==false){
 			// Counts whole seconds in the air: a new tick each time timeSinceLevelLoad passes
-			// TiempoSalto, one second apart.
+			// TiempoSalto, one second apart, the first one a second after leaving the ground.
 			if(Time.timeSinceLevelLoad > TiempoSalto){
 				TiempoSalto = Time.timeSinceLevelLoad + tiempoSalto;
 				contadorTiempoAire += 1;
 			}
-			// The longest airtime so far is saved each time it grows; landing resets the counter.
+			// The longest airtime, starting from the one saved, is saved each time it grows; landing
+			// resets the counter.
 			if(contadorTiempoAire > maxTiempo){
 			maxTiempo = contadorTiempoAire;
 			PlayerPrefs.SetInt("saltoMaximo", maxTiempo);
 			}
 		}else{
 			contadorTiempoAire = 0;
+			TiempoSalto = Time.timeSinceLevelLoad + tiempoSalto;
 		}
 		
 		if(player==null){

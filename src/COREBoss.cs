@@ -49,11 +49,12 @@ public class COREBoss : MonoBehaviour {
 		if(1 > vida || Input.touchCount == 5){
 				muerto = true;
 		}
-		// muerto is never cleared, so these spawns repeat every frame once it is set.
+		// The death runs once: the player is destroyed, so this script then stops.
 		if(muerto){
 			Instantiate(CuerpoMuerto, player.position, transform.rotation); 
 			Instantiate(puertas, puertasPos, Quaternion.identity); 
 			Destroy(player.gameObject);
+			enabled = false;
 		}
 		
 		// Repeats the texture choice for vida 0 to 10 after the earlier indexed assignment.

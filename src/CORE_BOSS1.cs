@@ -38,8 +38,8 @@ public class CORE_BOSS1 : MonoBehaviour
 			if(DolorCerdo.golpeado)
 				CerdoIa.meGolpearon = true;
 		}
-		// finEtapa stays true, so this block runs on the next frame as well, and it uses objects
-		// that were destroyed here.
+		// The end runs once: it destroys the player and the pig, so this script then stops, while
+		// its coroutine goes on.
 		if(finEtapa)
 		{
 		   Instantiate(chanchoMuerto,chanchoEnEscena.position, Quaternion.identity);
@@ -48,6 +48,7 @@ public class CORE_BOSS1 : MonoBehaviour
 		   camara.animation.CrossFade("camBoss1Final");
 		   guiZombie.animation.Play();
 		   StartCoroutine(CargarSiguienteMenu());
+		   enabled = false;
 		}
 		vidaChancho();
 		if(VidaBoss <1)
@@ -59,7 +60,7 @@ public class CORE_BOSS1 : MonoBehaviour
 	
 	public virtual IEnumerator CargarSiguienteMenu ()
 	{
-		// Adds one each time the coroutine starts, so several starts add several.
+		// Adds one to the boss1 count; it starts once, when the stage ends.
 		PlayerPrefs.SetInt("boss1", PlayerPrefs.GetInt("boss1") + 1);
 		yield return new WaitForSeconds(3);
 		LOADSCREEN.cargarEtapa = siguienteNivel;

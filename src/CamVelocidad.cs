@@ -14,8 +14,8 @@ public void Update () {
 var  distanciaX =  transform.position.x - player.position.x;
 var  distanciaY =  transform.position.y - player.position.y;
 print(distanciaX + "<" + disMaxX);
-// Within disMaxX ahead, or anywhere behind, the fast speed applies; past -disMaxX behind, the
-// medium speed also adds on top.
+// Within disMaxX ahead, or anywhere behind, the fast speed moves it forward; unless past disMaxX
+// behind, the medium speed moves it back, so far ahead it falls back toward the player.
 if (distanciaX >= disMaxX == false) {
 var  pos =  transform.position ;
 pos.x = transform.position.x + velocidadRapidaX * Time.deltaTime ;
@@ -24,7 +24,7 @@ print("rapid");
 }
 if (distanciaX <= -disMaxX == false) {
 var  pos =  transform.position ;
-pos.x = transform.position.x + velocidadMediaX * Time.deltaTime ;
+pos.x = transform.position.x - velocidadMediaX * Time.deltaTime ;
 transform.position = pos ;
 print("media");
 }

@@ -39,7 +39,7 @@ public class FinalizarEtapa : MonoBehaviour {
 		if(GUIFINAL){
 			
 			// Sizes derive from screen width and height so the panel scales with resolution.
-			GUI.BeginGroup(new Rect((Screen.width/3)-(Screen.width/3)/2,Screen.height/2-(Screen.height/1.5f)/2,(Screen.width/3), (Screen.width/3)));
+			GUI.BeginGroup(new Rect((Screen.width/3)-(Screen.width/3)/2,Screen.height/2-(Screen.height/1.5f)/2,(Screen.width/3), (Screen.height/1.5f)));
 			GUI.Box (new Rect ((Screen.width/153.93f),(Screen.height/18.5f),(Screen.width/3.28f),(Screen.height/2.36f)), "",fondo_finish_level);
 			GUI.DrawTexture(new Rect ((Screen.width/3)-(Screen.width/3)/2-(Screen.width/5)/2,Screen.height/2-(Screen.height/1.2f)/2,(Screen.width/5),(Screen.height/3.5f)), Trophy, ScaleMode.StretchToFill, true, 10f);
 			if(GUI.Button(new Rect ( ((Screen.width/3)-(Screen.width/3)/2)-(Screen.width/6.25f)+(Screen.width/200), (Screen.height/3) ,  Screen.width/8.52f ,  Screen.width/8.52f ),

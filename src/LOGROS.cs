@@ -6,8 +6,8 @@ using UnityEngine;
 public class LOGROS : MonoBehaviour {
 
 	/// <summary>
-	/// Fixed array of 10 used as a first-in first-out queue. puntFinal is both the count and the
-	/// next free slot.
+	/// Fixed array of 40, one slot per achievement, used as a first-in first-out queue. puntFinal
+	/// is both the count and the next free slot.
 	/// </summary>
 	public int[] colaLogros;
 	public float tiempo = 1;
@@ -23,7 +23,7 @@ public class LOGROS : MonoBehaviour {
 		print("cantidad veces jugadas: "+PlayerPrefs.GetInt("cantidadVecesJugadas"));
 		// The first check comes tiempo seconds after the level loads.
 		Tiempo = tiempo+Time.timeSinceLevelLoad;
-		colaLogros = new int[10]; 
+		colaLogros = new int[40]; 
 	}
 	
 	// Update is called once per frame
@@ -52,9 +52,9 @@ public class LOGROS : MonoBehaviour {
 		
 			LogroDesbloqueado.IDLogro = colaLogros[0];
 			// Shifts the remaining ids one slot toward the front.
-			for( int i = 0;i < puntFinal;i=i+1){
+			for( int i = 0;i < puntFinal-1;i=i+1){
 				colaLogros[i] = colaLogros[i+1];
-				colaLogros[puntFinal] = 0;
+				colaLogros[i+1] = 0;
 			}
 		}
 	

@@ -10,7 +10,7 @@ public class SoldadoIA : MonoBehaviour
     public int rotInicial = 90;
     public float velocidad = 2.0f;
     public float velocidadSalto = 2.0f;
-    private int direccionOriginal;
+    private float direccionOriginal;
     public Transform Player;
     public float distanciaReaccion = 10.0f;
     public float distanciaAtaque = 7.0f;
@@ -22,9 +22,8 @@ public class SoldadoIA : MonoBehaviour
 
     public virtual void Start()
     {
-        // Stores the starting x scale sign/size; the facing is later set by flipping this value,
-        // so a fractional scale is truncated to int.
-        direccionOriginal = (int)transform.localScale.x;
+        // Stores the starting x scale sign/size; the facing is later set by flipping this value.
+        direccionOriginal = transform.localScale.x;
         TiempoAtaque = tiempoAtaque + Time.time;
         var rotacion = transform.rotation;
         var angulos = rotacion.eulerAngles;

@@ -20,8 +20,8 @@ print(activoTextura);
 }
 if (activoTextura) {
 textura.enabled = true;
-// Sound restarts every frame the texture is shown.
-audio.Play();
+// Sound plays while the texture is shown, not restarted before it ends.
+if (!audio.isPlaying) audio.Play();
 }else textura.enabled = false;
 }
 public void OnTriggerStay (Collider c) {

@@ -11,6 +11,8 @@ objetivo = GameObject.Find("Player").transform;
 puntaje = GameObject.Find("puntaje").transform;
 }
 public void Update () {
+// A boost replaces the player with a new object named Player; it is found again.
+if (objetivo == null) objetivo = GameObject.Find("Player").transform;
 // Each frame it closes part of the gap to the player, so it eases in.
 transform.position = Vector3.Lerp(transform.position, objetivo.position, vel * Time.deltaTime);
 }

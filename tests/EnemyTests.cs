@@ -37,6 +37,7 @@ public class EnemyTests : Game
 		coward.personalidad = Personalidad.Miedoso;
 		var lazy = Enemy<SoldadoIA>("Flojo", new Vector3(3, 0, 0));
 		lazy.personalidad = Personalidad.Flojo;
+		lazy.transform.localScale = new Vector3(0.5f, 1, 1);
 		Run(3);
 		Assert.Equal(estados.Miedoso, human.estado);
 		Assert.Equal(2, human.rigidbody.velocity.x);
@@ -45,6 +46,7 @@ public class EnemyTests : Game
 		Assert.Equal(-2, brave.rigidbody.velocity.x);
 		Assert.Equal(-4, coward.rigidbody.velocity.x);
 		Assert.Equal(estados.Ocioso, lazy.estado);
+		Assert.Equal(0.5f, lazy.transform.localScale.x);
 		brave.transform.position = new Vector3(4, 0, 0);
 		Run(60);
 		Assert.Equal(estados.Atacando, brave.estado);
@@ -188,6 +190,7 @@ public class EnemyTests : Game
 		Assert.Equal("camBoss1Final", core.camara.GetComponent<Animation>().lastPlayed);
 		Assert.Equal(1, PlayerPrefs.GetInt("boss1"));
 		Run(140);
+		Assert.Empty(Engine.errors);
 		Assert.Equal(0, PlayerPrefs.GetInt("mundo2"));
 		Run(20);
 		Assert.Equal(1, PlayerPrefs.GetInt("Etapa2-1"));
@@ -248,6 +251,8 @@ public class EnemyTests : Game
 		Assert.Null(GameObject.Find("Player"));
 		Assert.Equal(new Vector3(2, 3, 0), GameObject.Find("CuerpoMuerto").transform.position);
 		Assert.Equal(new Vector3(9, 0, 0), GameObject.Find("Puertas").transform.position);
+		Run(2);
+		Assert.Empty(Engine.errors);
 	}
 
 	[Fact]

@@ -91,6 +91,10 @@ public class LevelTests : Game
 		Assert.Equal(-11, planes.PrimerPlano.position.x, 3);
 		Assert.Equal(1, layer.transform.position.x, 3);
 		Assert.Equal(0, look.transform.rotation.eulerAngles.y, 2);
+		// Far ahead of the player, the camera falls back at the medium speed.
+		follow.transform.position = new Vector3(5, -1, 0);
+		Run(50);
+		Assert.Equal(4.5f, follow.transform.position.x, 2);
 		look.objetivo.position = new Vector3(10, 0, 0);
 		player.position = new Vector3(1000, 0, 0);
 		planes.PrimerPlano.position = new Vector3(400, 0, 0);

@@ -147,7 +147,15 @@ public class RunnerTests : Game
 		Player().GetComponent<Rigidbody>().useGravity = false;
 		Runner().enabled = false;
 		Run(110);
-		Assert.Equal(3, PlayerPrefs.GetInt("saltoMaximo"));
+		Assert.Equal(2, PlayerPrefs.GetInt("saltoMaximo"));
+		// A shorter flight in a new stage keeps the longest airtime saved.
+		Load("Etapa1-1");
+		Player().GetComponent<Rigidbody>().velocity = new Vector3(0, 30, 0);
+		Run(2);
+		Player().GetComponent<Rigidbody>().useGravity = false;
+		Runner().enabled = false;
+		Run(60, () => Player().GetComponent<Rigidbody>().velocity = Vector3.zero);
+		Assert.Equal(2, PlayerPrefs.GetInt("saltoMaximo"));
 	}
 
 	[Fact]
@@ -281,6 +289,16 @@ public class RunnerTests : Game
 		boss.gameObject.SendMessage("OnTriggerEnter", PlayerCollider());
 		Run(2);
 		Assert.Equal(9, COREBoss.vida);
+		Object.Destroy(hit.gameObject);
+		var drain = Danger(true, true);
+		Run(1);
+		drain.gameObject.SendMessage("OnTriggerEnter", PlayerCollider());
+		Run(12);
+		Assert.Equal(7, COREBoss.vida);
+		// Staying inside plays the sound through instead of restarting it.
+		Scenes.Add<Animation>("Zombie1");
+		for (int i = 0; i < 3; i++) drain.gameObject.SendMessage("OnTriggerStay", PlayerCollider());
+		Assert.Single(drain.audio.played);
 
 		var line = Scenes.Add<deadLine>("DeadLine");
 		Run(1);
@@ -305,6 +323,8 @@ public class RunnerTests : Game
 		Assert.True(logo.localScale.x > 0.04f);
 		Run(10);
 		Assert.True(logo.localScale.x < 0.05f);
+		Run(300);
+		Assert.Equal(0.03f, logo.localScale.x);
 		Assert.Equal("1", GameObject.Find("GUI_Puntos").GetComponent<GUIText>().text);
 	}
 
@@ -328,6 +348,12 @@ public class RunnerTests : Game
 		brain.gameObject.SendMessage("OnTriggerStay", PlayerCollider());
 		Assert.Equal(2, brain.transform.position.x, 3);
 		Assert.True(meter.transform.position.y < 5);
+		// A boost replaces the player; the meter follows the new one.
+		float x = meter.transform.position.x;
+		Object.Destroy(Player());
+		Scenes.Runner("Player", new Vector3(30, 0, 0));
+		Run(2);
+		Assert.True(meter.transform.position.x > x);
 		meter.gameObject.SendMessage("OnTriggerEnter", PlayerCollider());
 		Assert.Equal("5", puntaje.text);
 		Assert.Equal(new Vector3(0.4f, 0.4f, 0.4f), Player().transform.localScale);
@@ -496,6 +522,7 @@ public class RunnerTests : Game
 		var shown = Enumerable.Range(0, 12).Select(i => { Run(1); return hint.textura.enabled; }).ToArray();
 		Assert.Contains(true, shown);
 		Assert.Contains(false, shown);
+		Assert.Single(hint.audio.played);
 		hint.gameObject.SendMessage("OnTriggerExit", PlayerCollider());
 		Run(1);
 		Assert.False(hint.textura.enabled);
