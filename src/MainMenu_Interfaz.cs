@@ -191,14 +191,13 @@ public class MainMenu_Interfaz : MonoBehaviour
     {
         if (estado == "TapScreen")
         {
-            // Input.GetTouch(0) is evaluated whenever there is no touch and Fire1 is not held; the
-            // last test is true for any horizontal delta below 20.
-            if (Input.touchCount > 0 || Input.GetButton("Fire1") || !(Input.GetTouch(0).deltaPosition.x >= 20f))
+            // A touch or Fire1 leaves the title; touch 0 is read only while there is a touch.
+            if (Input.touchCount > 0 || Input.GetButton("Fire1") || (Input.touchCount > 0 && Input.GetTouch(0).deltaPosition.x >= 20f))
                 estado = "transicionAB";
         }
 
-        // OnGUI runs several times per frame, so while a transition state lasts a new coroutine
-        // starts on each call until one of them changes estado after its wait.
+        // OnGUI runs several times per frame; each coroutine sets estado to "enTransicion" as it
+        // starts, so a transition starts one coroutine, which sets the next state after its wait.
         if (estado == "transicionAB")
             StartCoroutine_Auto(transicion_AB());
         if (estado == "transicionBA")
@@ -267,7 +266,7 @@ public class MainMenu_Interfaz : MonoBehaviour
             }
 
             // Fire2, or a horizontal touch delta above 20, goes back to the title screen.
-            if (Input.GetButton("Fire2") || !(Input.GetTouch(0).deltaPosition.x <= 20f))
+            if (Input.GetButton("Fire2") || (Input.touchCount > 0 && !(Input.GetTouch(0).deltaPosition.x <= 20f)))
                 estado = "transicionBA";
         }
 
@@ -449,7 +448,7 @@ public class MainMenu_Interfaz : MonoBehaviour
             // otherwise returns and stays.
             if (!Input.GetButton("Fire2"))
             {
-                if (Input.GetTouch(0).deltaPosition.x <= 0.4f)
+                if (Input.touchCount == 0 || Input.GetTouch(0).deltaPosition.x <= 0.4f)
                     return;
             }
 
@@ -474,12 +473,13 @@ public class MainMenu_Interfaz : MonoBehaviour
     }
 
     /// <summary>
-    /// Each transition waits 0.4 seconds of scaled time after starting the camera crossfade, then
-    /// sets the next resting state.
+    /// Each transition starts the camera crossfade and holds estado at "enTransicion" for 0.4
+    /// seconds of scaled time, then sets the next resting state.
     /// </summary>
     public virtual System.Collections.IEnumerator transicion_AB()
     {
         cam.animation.CrossFade("transicionAB");
+        estado = "enTransicion";
         yield return new WaitForSeconds(0.4f);
         estado = "SelectWorld";
     }
@@ -487,6 +487,7 @@ public class MainMenu_Interfaz : MonoBehaviour
     public virtual System.Collections.IEnumerator transicion_BA()
     {
         cam.animation.CrossFade("transicionBA");
+        estado = "enTransicion";
         yield return new WaitForSeconds(0.4f);
         estado = "TapScreen";
     }
@@ -494,6 +495,7 @@ public class MainMenu_Interfaz : MonoBehaviour
     public virtual System.Collections.IEnumerator transicion_BC()
     {
         cam.animation.CrossFade("transicionBC");
+        estado = "enTransicion";
         yield return new WaitForSeconds(0.4f);
         estado = "SelectStage";
     }
@@ -501,6 +503,7 @@ public class MainMenu_Interfaz : MonoBehaviour
     public virtual System.Collections.IEnumerator transicion_CB()
     {
         cam.animation.CrossFade("transicionCB");
+        estado = "enTransicion";
         yield return new WaitForSeconds(0.4f);
         estado = "SelectWorld";
     }

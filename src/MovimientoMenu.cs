@@ -55,8 +55,8 @@ var  posMaxima =  transform.position ;
 posMaxima.x = maxPos ;
 transform.position = posMaxima ;
 }
-// Speeds between -0.0001 and 0.0001 snap to zero so the menu comes to rest.
-if ((velocidad >= 0.0001f == false && velocidad <= -0.0001f == false))velocidad = 0 ;
+// Speeds within one 0.01 step of zero snap to zero so the menu comes to rest.
+if ((velocidad >= 0.01f == false && velocidad <= -0.01f == false))velocidad = 0 ;
 cambiarNumero ();
 if (Input . touchCount > 0) if (Input . GetTouch(0).phase == TouchPhase.Moved) {
 // Finger drag sets the speed; a 50-pixel delta gives 2 units. It is applied here and again below,

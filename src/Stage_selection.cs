@@ -28,24 +28,24 @@ public class Stage_selection : MonoBehaviour {
 			Application.LoadLevel("stage_1");
 		if(GUI.Button(new Rect(2* Screen.width / 20 + (Screen.width / 7),Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
 			Application.LoadLevel("stage_2");
-		if(GUI.Button(new Rect(3*Screen.width / 20 + 2* Screen.width / 7,Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(3*Screen.width / 20 + 2* Screen.width / 7,Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_3))
 			Application.LoadLevel("stage_3");
-		if(GUI.Button(new Rect(4*Screen.width / 20 + 3*Screen.width / 7,Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(4*Screen.width / 20 + 3*Screen.width / 7,Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_4))
 			Application.LoadLevel("stage_4");
-		if(GUI.Button(new Rect(5*Screen.width / 20 + 4*Screen.width / 7,Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(5*Screen.width / 20 + 4*Screen.width / 7,Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_5))
 			Application.LoadLevel("stage_5");
 	
 	
 		// The second row is at y 264 for height 600, which leaves a 24 px gap below the first row.
-		if(GUI.Button(new Rect(Screen.width / 20,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(Screen.width / 20,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_6))
 			Application.LoadLevel("stage_6");
-		if(GUI.Button(new Rect(2* Screen.width / 20 + (Screen.width / 7),2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(2* Screen.width / 20 + (Screen.width / 7),2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_7))
 			Application.LoadLevel("stage_7");
-		if(GUI.Button(new Rect(3*Screen.width / 20 + 2* Screen.width / 7,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(3*Screen.width / 20 + 2* Screen.width / 7,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_8))
 			Application.LoadLevel("stage_8");
-		if(GUI.Button(new Rect(4*Screen.width / 20 + 3*Screen.width / 7,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(4*Screen.width / 20 + 3*Screen.width / 7,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_9))
 			Application.LoadLevel("stage_9");
-		if(GUI.Button(new Rect(5*Screen.width / 20 + 4*Screen.width / 7,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_2))
+		if(GUI.Button(new Rect(5*Screen.width / 20 + 4*Screen.width / 7,2.2f*Screen.height/5,(Screen.width / 8),(Screen.height/5)), "",stage_10))
 			Application.LoadLevel("stage_10");
 		// At 800x600 this button sits at x 80, y 440 and is 133 by 100. It uses the default button
 		// style.

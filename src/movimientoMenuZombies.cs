@@ -120,8 +120,9 @@ public class movimientoMenuZombies : MonoBehaviour
             transform.position = new Vector3(minPos, transform.position.y, transform.position.z);
         if (!(transform.position.x <= maxPos))
             transform.position = new Vector3(maxPos, transform.position.y, transform.position.z);
-        // Values within 0.0001 of zero are snapped to zero so the drift stops instead of creeping.
-        if (!(velocidad >= 0.0001f) && !(velocidad <= -0.0001f))
+        // Values within one 0.01 step of zero are snapped to zero so the drift stops instead of
+        // creeping.
+        if (!(velocidad >= 0.01f) && !(velocidad <= -0.01f))
             velocidad = 0;
         cambiarNumero();
         if (Input.touchCount > 0)
@@ -147,8 +148,8 @@ public class movimientoMenuZombies : MonoBehaviour
         if (!(Tiempo >= Time.time))
         {
             Tiempo = Time.time + tiempo;
-            // Only one check runs per step, so a speed that crosses zero in one step is left there
-            // and snapped to zero on the next frame.
+            // Only one check runs per step; a speed left within a step of zero is snapped to zero
+            // on the next frame.
             if (!(velocidad <= 0))
                 velocidad -= 0.01f;
             else if (!(velocidad >= 0))

@@ -150,7 +150,7 @@ public class MenuTests : Game
 	static void DragRightComesToRest(MonoBehaviour scroll, System.Func<float> speed)
 	{
 		scroll.transform.position = new Vector3(150, 0, 0);
-		Swipe(150);
+		Swipe(150.3f);
 		Run(2000);
 		Assert.Equal(0, speed());
 		float x = scroll.transform.position.x;
@@ -255,6 +255,7 @@ public class MenuTests : Game
 		Run(1);
 		var buttons = Engine.Drawn.Where(c => c.kind == "Button").ToArray();
 		Assert.Equal(11, buttons.Length);
+		Assert.Equal(Enumerable.Range(1, 10).Select(i => "stage_" + i), buttons.Take(10).Select(b => b.style));
 		Click(buttons[9].rect.x + 5, buttons[9].rect.y + 5);
 		Run(1);
 		Assert.Equal("stage_10", Application.loadedLevelName);
@@ -312,12 +313,14 @@ public class MenuTests : Game
 	public void StaticScreensDrawAtTheSizesTheirCommentsGive()
 	{
 		Screen.SetResolution(800, 600, true);
+		PlayerPrefs.SetInt("logro_3_status", 1);
 		Add<achievement_menu>("Logros");
 		Run(1);
 		var tiles = Engine.Drawn.ToArray();
 		Assert.Equal(new[] { 40f, 194, 348, 502, 657 }, tiles.Take(5).Select(t => t.rect.x));
 		Assert.Equal(new Rect(40, 264, 100, 120), tiles[5].rect);
 		Assert.Equal("logro_10_image_block", tiles[9].texture);
+		Assert.Equal("logro_3_image_completed", tiles[2].texture);
 		Screen.SetResolution(1200, 720, true);
 		Run(1);
 		Assert.Equal(new Rect(60, 144, 150, 144), Engine.Drawn[0].rect);

@@ -66,6 +66,24 @@ public class TitleMenuTests : Game
 	}
 
 	[Fact]
+	public void WithNoInputEachScreenStaysAndABackPressRightAfterArrivingIsKept()
+	{
+		Load(Scenes.Title);
+		foreach (var screen in new[] { "SelectStage", "SelectWorld", "TapScreen" })
+		{
+			Menu().estado = screen;
+			Run(3);
+			Assert.Equal(screen, Menu().estado);
+		}
+		Assert.Empty(Engine.errors);
+		Run(1, () => Engine.Button("Fire1"));
+		for (int i = 0; i < 100 && Menu().estado != "SelectWorld"; i++) Run(1);
+		Run(1, () => Engine.Button("Fire2"));
+		Run(60);
+		Assert.Equal("TapScreen", Menu().estado);
+	}
+
+	[Fact]
 	public void Fire2GoesBackAndPlaySendsSelectStage()
 	{
 		Load(Scenes.Title);
