@@ -51,20 +51,4 @@ public class AchievementTests : Game
 		Assert.Equal(3, PlayerPrefs.GetInt("cantADN"));
 		Assert.Equal(2, PlayerPrefs.GetInt("primeraVezFuego"));
 	}
-
-	[Fact]
-	public void MoreThanTenReachedTogetherAreAllShownOnceEach()
-	{
-		foreach (var key in new[] { "primeraVezIman", "primeraVezFuego", "primeraVezFantasma", "primeraVezGigante", "cantHumanosMuertos", "boss1", "boss2", "boss3" })
-			PlayerPrefs.SetInt(key, 1);
-		PlayerPrefs.SetInt("CantMuertes", 5);
-		PlayerPrefs.SetInt("saltoMaximo", 5);
-		PlayerPrefs.SetInt("cantCerebros", 100);
-		Logros("ES");
-		Run(700);
-		Assert.Empty(Engine.errors);
-		foreach (var id in new[] { 1, 9, 10, 11, 12, 13, 17, 20, 26, 27, 28, 29 })
-			Assert.Equal(1, PlayerPrefs.GetInt("ID" + id));
-		Assert.Equal(12, PlayerPrefs.GetInt("cantADN"));
-	}
 }

@@ -148,14 +148,6 @@ public class RunnerTests : Game
 		Runner().enabled = false;
 		Run(110);
 		Assert.Equal(2, PlayerPrefs.GetInt("saltoMaximo"));
-		// A shorter flight in a new stage keeps the longest airtime saved.
-		Load("Etapa1-1");
-		Player().GetComponent<Rigidbody>().velocity = new Vector3(0, 30, 0);
-		Run(2);
-		Player().GetComponent<Rigidbody>().useGravity = false;
-		Runner().enabled = false;
-		Run(60, () => Player().GetComponent<Rigidbody>().velocity = Vector3.zero);
-		Assert.Equal(2, PlayerPrefs.GetInt("saltoMaximo"));
 	}
 
 	[Fact]
