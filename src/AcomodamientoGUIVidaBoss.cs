@@ -22,11 +22,11 @@ public class AcomodamientoGUIVidaBoss : MonoBehaviour
 	
 	public AcomodamientoGUIVidaBoss()
 	{
-		posGuiVida = new Vector2(((float) 5), ((float) 5));
+		posGuiVida = new Vector2(5, 5);
 		tamGuiVida = 10;
-		posGuiExploFondo = new Vector2(((float) 5), ((float) 5));
+		posGuiExploFondo = new Vector2(5, 5);
 		tamGuiExploFondo = 10;
-		posguiCorazon = new Vector2(((float) 5), ((float) 5));
+		posguiCorazon = new Vector2(5, 5);
 		tamguiCorazon = 10;
 	}
 	
@@ -41,25 +41,21 @@ public class AcomodamientoGUIVidaBoss : MonoBehaviour
 	/// The position is a percentage of the screen per axis. Both width and height are tamGui
 	/// percent of the screen width, for example 10 at 800 gives 80x80.
 	/// </summary>
-	public virtual void Acomodar(GUITexture wea, Vector2 posGui, Int32 tamGui)
+	public virtual void Acomodar(GUITexture guiTextura, Vector2 posGui, Int32 tamGui)
 	{
-		float posX = ((float) ((float) posGui.x * (float) Screen.width) / (float) 100);
-		Rect insetX = wea.pixelInset;
-		insetX.x = posX;
-		wea.pixelInset = insetX;
-		float posY = ((float) ((float) posGui.y * (float) Screen.height) / (float) 100);
-		Rect insetY = wea.pixelInset;
-		insetY.y = posY;
-		wea.pixelInset = insetY;
+		Rect insetX = guiTextura.pixelInset;
+		insetX.x = posGui.x * Screen.width / 100;
+		guiTextura.pixelInset = insetX;
+		Rect insetY = guiTextura.pixelInset;
+		insetY.y = posGui.y * Screen.height / 100;
+		guiTextura.pixelInset = insetY;
 		// Integer division truncates the size in pixels.
-		Int32 ancho = ((System.Int32) ((System.Int32) tamGui * (System.Int32) Screen.width) / (System.Int32) 100);
-		Rect insetAncho = wea.pixelInset;
-		insetAncho.width = ancho;
-		wea.pixelInset = insetAncho;
-		Int32 alto = ((System.Int32) ((System.Int32) tamGui * (System.Int32) Screen.width) / (System.Int32) 100);
-		Rect insetAlto = wea.pixelInset;
-		insetAlto.height = alto;
-		wea.pixelInset = insetAlto;
+		Rect insetAncho = guiTextura.pixelInset;
+		insetAncho.width = tamGui * Screen.width / 100;
+		guiTextura.pixelInset = insetAncho;
+		Rect insetAlto = guiTextura.pixelInset;
+		insetAlto.height = tamGui * Screen.width / 100;
+		guiTextura.pixelInset = insetAlto;
 	}
 
 	public virtual void Main() {}

@@ -65,9 +65,9 @@ public class DesbloqueosZombies : MonoBehaviour
 			// Each unlock costs exactly one DNA point.
 			if (this.cantidadAdn > 0)
 			{
-				((Component) this).audio.clip = this.sonidoCompra;
-				((Component) this).audio.pitch = UnityEngine.Random.Range(1.05f, 1.5f);
-				((Component) this).audio.Play();
+				this.audio.clip = this.sonidoCompra;
+				this.audio.pitch = UnityEngine.Random.Range(1.05f, 1.5f);
+				this.audio.Play();
 				// The new state is saved right away under the same key format that Start reads.
 				this.zombiesDesbloqueados[int.Parse(this.numeroGUI.text)] = 1;
 				PlayerPrefs.SetInt("Zombie" + this.numeroGUI.text, 1);
@@ -78,9 +78,9 @@ public class DesbloqueosZombies : MonoBehaviour
 			}
 			else
 			{
-				((Component) this).audio.clip = this.sonidoRechazo;
-				((Component) this).audio.pitch = UnityEngine.Random.Range(0.7f, 0.95f);
-				((Component) this).audio.Play();
+				this.audio.clip = this.sonidoRechazo;
+				this.audio.pitch = UnityEngine.Random.Range(0.7f, 0.95f);
+				this.audio.Play();
 			}
 		}
 		// Like the unlock button, the back button's height is taken from rect2.width so the button

@@ -42,10 +42,10 @@ public class gui_2_cmd : MonoBehaviour
 	{
 		// These rects stay at zero size until Start runs, because the screen size is only read
 		// there.
-		grupo_1 = new Rect(((float) 0), ((float) 0), ((float) 0), ((float) 0));
-		grupo_2 = new Rect(((float) 0), ((float) 0), ((float) 0), ((float) 0));
-		grupo_3 = new Rect(((float) 0), ((float) 0), ((float) 0), ((float) 0));
-		grupo_4 = new Rect(((float) 0), ((float) 0), ((float) 0), ((float) 0));
+		grupo_1 = new Rect(0, 0, 0, 0);
+		grupo_2 = new Rect(0, 0, 0, 0);
+		grupo_3 = new Rect(0, 0, 0, 0);
+		grupo_4 = new Rect(0, 0, 0, 0);
 		scrollPosition = Vector2.zero;
 	}
 	
@@ -54,13 +54,13 @@ public class gui_2_cmd : MonoBehaviour
 		// The screen size is read once here. If the resolution changes after Start, the group
 		// rects keep the old size, even though the buttons inside them are laid out from the
 		// current size on every frame.
-		grupo_1 = new Rect(((float) 0), ((float) 0), ((float) Screen.width), ((float) Screen.height));
+		grupo_1 = new Rect(0, 0, Screen.width, Screen.height);
 		// Starting at y = -Screen.height places the stage panel one full screen above the visible
 		// area, so it draws nothing until an animation moves it down. For example, at 1280x720 it
 		// starts at y = -720.
-		grupo_2 = new Rect(((float) 0), ((float) (-Screen.height)), ((float) Screen.width), ((float) Screen.height));
-		grupo_3 = new Rect(((float) 0), ((float) (-Screen.height)), ((float) Screen.width), ((float) Screen.height));
-		grupo_4 = new Rect(((float) 0), ((float) (-Screen.height)), ((float) Screen.width), ((float) Screen.height));
+		grupo_2 = new Rect(0, -Screen.height, Screen.width, Screen.height);
+		grupo_3 = new Rect(0, -Screen.height, Screen.width, Screen.height);
+		grupo_4 = new Rect(0, -Screen.height, Screen.width, Screen.height);
 	}
 	
 	public virtual void OnGUI()
@@ -74,17 +74,16 @@ public class gui_2_cmd : MonoBehaviour
 		GUI.BeginGroup(grupo_1);
 		// The play button is one third of the width wide and centred horizontally. Its height is
 		// also taken from the width (w/2 - w/6 = w/3), so it stays square. For example, at
-		// 1280x720 it sits at (427, 120) with size 426x426. Integer division drops remainders
-		// before the cast to float.
-		if (GUI.Button(new Rect((float) ((System.Int32) (Screen.width) / (System.Int32) (2) - (System.Int32) (Screen.width) / (System.Int32) (6)), ((float) ((System.Int32) (Screen.height) / (System.Int32) (2) - (System.Int32) (Screen.height) / (System.Int32) (3))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (3))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (2) - (System.Int32) (Screen.width) / (System.Int32) (6)))), string.Empty, this.boton_Play))
+		// 1280x720 it sits at (427, 120) with size 426x427, as integer division drops remainders.
+		if (GUI.Button(new Rect(Screen.width / 2 - Screen.width / 6, Screen.height / 2 - Screen.height / 3, Screen.width / 3, Screen.width / 2 - Screen.width / 6), string.Empty, this.boton_Play))
 			this.boton_play();
 		// The achievements button is a square one sixth of the width wide. At 1280x720 it sits at
 		// x = 948, y = 450.
-		if (GUI.Button(new Rect(((float) ((float) Screen.width / (float) (1.35f))), ((float) Screen.height / (float) (1.6f)), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6)))), string.Empty, this.boton_Logros))
+		if (GUI.Button(new Rect(Screen.width / 1.35f, Screen.height / 1.6f, Screen.width / 6, Screen.width / 6), string.Empty, this.boton_Logros))
 			this.boton_logros();
 		// The x value w - w/1.115 mirrors the achievements button near the left edge. At 1280 this
 		// is about 132.
-		if (GUI.Button(new Rect(((float) ((float) Screen.width - (float) ((float) Screen.width / (float) (1.115f)))), ((float) Screen.height / (float) (1.6f)), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6)))), string.Empty, this.boton_Comics))
+		if (GUI.Button(new Rect(Screen.width - Screen.width / 1.115f, Screen.height / 1.6f, Screen.width / 6, Screen.width / 6), string.Empty, this.boton_Comics))
 			this.boton_comic();
 		GUI.EndGroup();
 		// ╔═══════════════════════════════════════════╗
@@ -94,32 +93,32 @@ public class gui_2_cmd : MonoBehaviour
 		// Stage buttons sit in two rows of five. Each button is w/8 wide and h/5 tall, and the
 		// n-th column starts at n*w/20 + (n-1)*w/7. At 1280 the columns start at 64, 310, 556, 802
 		// and 1048, so the last one ends at 1208 and stays inside the width.
-		if (GUI.Button(new Rect(((float) ((System.Int32) (Screen.width) / (System.Int32) (20))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(Screen.width / 20, Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("Etapa1-1");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (2 * (System.Int32) (Screen.width) / (System.Int32) (20) + (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(2 * Screen.width / 20 + Screen.width / 7, Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("EtapaBossIntro");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (3 * (System.Int32) (Screen.width) / (System.Int32) (20) + 2 * (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(3 * Screen.width / 20 + 2 * Screen.width / 7, Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_3");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (4 * (System.Int32) (Screen.width) / (System.Int32) (20) + 3 * (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(4 * Screen.width / 20 + 3 * Screen.width / 7, Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_4");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (5 * (System.Int32) (Screen.width) / (System.Int32) (20) + 4 * (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(5 * Screen.width / 20 + 4 * Screen.width / 7, Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_5");
 		// The second row starts at 2.2*h/5, which leaves a gap of 0.2*h/5 below the first row. At
 		// 720 high the rows start at y = 144 and y = 316.8.
-		if (GUI.Button(new Rect(((float) ((System.Int32) (Screen.width) / (System.Int32) (20))), ((float) 2.2f * (float) Screen.height / (float) (5)), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(Screen.width / 20, 2.2f * Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_6");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (2 * (System.Int32) (Screen.width) / (System.Int32) (20) + (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) 2.2f * (float) Screen.height / (float) (5)), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(2 * Screen.width / 20 + Screen.width / 7, 2.2f * Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_7");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (3 * (System.Int32) (Screen.width) / (System.Int32) (20) + 2 * (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) 2.2f * (float) Screen.height / (float) (5)), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(3 * Screen.width / 20 + 2 * Screen.width / 7, 2.2f * Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_8");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (4 * (System.Int32) (Screen.width) / (System.Int32) (20) + 3 * (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) 2.2f * (float) Screen.height / (float) (5)), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(4 * Screen.width / 20 + 3 * Screen.width / 7, 2.2f * Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_9");
-		if (GUI.Button(new Rect(((float) ((((float) ((System.Int32) (5 * (System.Int32) (Screen.width) / (System.Int32) (20) + 4 * (System.Int32) (Screen.width) / (System.Int32) (7))))))), ((float) 2.2f * (float) Screen.height / (float) (5)), ((float) ((System.Int32) (Screen.width) / (System.Int32) (8))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (5)))), string.Empty))
+		if (GUI.Button(new Rect(5 * Screen.width / 20 + 4 * Screen.width / 7, 2.2f * Screen.height / 5, Screen.width / 8, Screen.height / 5), string.Empty))
 			Application.LoadLevel("stage_10");
 		// The back button sits h/10 above the bottom edge of the group and is w/6 by h/6 in size.
 		// This position is relative to the group, so it slides with the panel.
-		if (GUI.Button(new Rect(((float) ((System.Int32) (Screen.width) / (System.Int32) (10))), ((float) ((float) Screen.height - (float) ((System.Int32) (Screen.height) / (System.Int32) (10))) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), string.Empty, this.boton_retroceso))
-			((Component) this).animation.Play("retroceder etapa");
+		if (GUI.Button(new Rect(Screen.width / 10, Screen.height - Screen.height / 10 - Screen.height / 6, Screen.width / 6, Screen.height / 6), string.Empty, this.boton_retroceso))
+			animation.Play("retroceder etapa");
 		GUI.EndGroup();
 		// ╔═══════════════════════╗
 		// ║Botones para los Logros║
@@ -131,38 +130,38 @@ public class gui_2_cmd : MonoBehaviour
 		// The view is 0.75 of the width wide and half the height tall. The content is twice the
 		// width wide but only h/8 tall, so only horizontal scrolling has extra room. The second
 		// row of buttons lies below that content height.
-		this.scrollPosition = GUI.BeginScrollView(new Rect(((float) ((System.Int32) (Screen.width) / (System.Int32) (10))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (2) - (System.Int32) (Screen.height) / (System.Int32) (3))), ((float) ((float) Screen.width / (float) (1.33f))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (2)))), this.scrollPosition, new Rect(((float) 0), ((float) 0), ((float) ((System.Int32) (Screen.width * 2))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (8)))));
+		this.scrollPosition = GUI.BeginScrollView(new Rect(Screen.width / 10, Screen.height / 2 - Screen.height / 3, Screen.width / 1.33f, Screen.height / 2), this.scrollPosition, new Rect(0, 0, Screen.width * 2, Screen.height / 8));
 		// Achievement buttons are drawn in scroll content coordinates, and their clicks are
 		// ignored. The step between columns is w/6 + w/60. At 1280 this is 213 + 21 = 234, so the
 		// eleventh button starts at 2340, inside the 2560-wide content.
-		GUI.Button(new Rect(((float) 0), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 1");
-		GUI.Button(new Rect(((float) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 2");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (2)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 3");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (3)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 4");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (4)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 5");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (5)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 6");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (6)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 7");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (7)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 8");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (8)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 9");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (9)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 10");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (10)))))), ((float) 0), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 11");
+		GUI.Button(new Rect(0, 0, Screen.width / 6, Screen.height / 6), "Logro 1");
+		GUI.Button(new Rect(Screen.width / 6 + Screen.width / 60, 0, Screen.width / 6, Screen.height / 6), "Logro 2");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 2, 0, Screen.width / 6, Screen.height / 6), "Logro 3");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 3, 0, Screen.width / 6, Screen.height / 6), "Logro 4");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 4, 0, Screen.width / 6, Screen.height / 6), "Logro 5");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 5, 0, Screen.width / 6, Screen.height / 6), "Logro 6");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 6, 0, Screen.width / 6, Screen.height / 6), "Logro 7");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 7, 0, Screen.width / 6, Screen.height / 6), "Logro 8");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 8, 0, Screen.width / 6, Screen.height / 6), "Logro 9");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 9, 0, Screen.width / 6, Screen.height / 6), "Logro 10");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 10, 0, Screen.width / 6, Screen.height / 6), "Logro 11");
 		// The second row's top is h/2.6 - h/6. At 720 high this is about 276.9 - 120 = 156.9.
-		GUI.Button(new Rect(((float) 0), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 12");
-		GUI.Button(new Rect(((float) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 13");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (2)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 14");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (3)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 15");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (4)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 16");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (5)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 17");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (6)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 18");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (7)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 19");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (8)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 20");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (9)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 21");
-		GUI.Button(new Rect(((float) ((((float) ((System.Int32) ((System.Int32) (Screen.width) / (System.Int32) (6) + (System.Int32) (Screen.width) / (System.Int32) (60)) * (System.Int32) (10)))))), ((float) Screen.height / (float) (2.6f) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), "Logro 22");
+		GUI.Button(new Rect(0, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 12");
+		GUI.Button(new Rect(Screen.width / 6 + Screen.width / 60, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 13");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 2, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 14");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 3, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 15");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 4, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 16");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 5, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 17");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 6, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 18");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 7, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 19");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 8, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 20");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 9, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 21");
+		GUI.Button(new Rect((Screen.width / 6 + Screen.width / 60) * 10, Screen.height / 2.6f - Screen.height / 6, Screen.width / 6, Screen.height / 6), "Logro 22");
 		// EndScrollView has to come before the back button. Otherwise the back button would be
 		// placed in scroll content coordinates and would scroll away.
 		GUI.EndScrollView();
-		if (GUI.Button(new Rect(((float) ((System.Int32) (Screen.width) / (System.Int32) (10))), ((float) ((float) Screen.height - (float) ((System.Int32) (Screen.height) / (System.Int32) (10))) - (float) ((System.Int32) (Screen.height) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (6))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (6)))), string.Empty, this.boton_retroceso))
-			((Component) this).animation.Play("retroceder logros");
+		if (GUI.Button(new Rect(Screen.width / 10, Screen.height - Screen.height / 10 - Screen.height / 6, Screen.width / 6, Screen.height / 6), string.Empty, this.boton_retroceso))
+			animation.Play("retroceder logros");
 		GUI.EndGroup();
 		// The fourth group is opened and closed with no controls inside it.
 		GUI.BeginGroup(grupo_4);
@@ -170,10 +169,10 @@ public class gui_2_cmd : MonoBehaviour
 		// ╔═══════════════════╗
 		// ║Botones para Créditos║
 		// ╚═══════════════════╝
-		GUI.BeginGroup(new Rect(((float) 0), ((float) 0), ((float) Screen.width), ((float) Screen.height)));
+		GUI.BeginGroup(new Rect(0, 0, Screen.width, Screen.height));
 		// The negative y places most of this button above the top edge. At 720 high it starts at
 		// -60 with a height of 90, so only 30 pixels are visible. A click on it has no effect.
-		if (GUI.Button(new Rect(Screen.width * 0.7f, ((float) (-(System.Int32) (Screen.height) / (System.Int32) (12))), ((float) ((System.Int32) (Screen.width) / (System.Int32) (7))), ((float) ((System.Int32) (Screen.height) / (System.Int32) (8)))), "Credits"))
+		if (GUI.Button(new Rect(Screen.width * 0.7f, -Screen.height / 12, Screen.width / 7, Screen.height / 8), "Credits"))
 		{
 		}
 		GUI.EndGroup();
@@ -186,13 +185,13 @@ public class gui_2_cmd : MonoBehaviour
 	public virtual void boton_play()
 	{
 		Debug.Log("elegir nivel");
-		((Component) this).animation.Play("menu hacias etapa");
+		animation.Play("menu hacias etapa");
 	}
 	
 	public virtual void boton_logros()
 	{
 		Debug.Log("ver logros");
-		((Component) this).animation.Play("menu hacia logros");
+		animation.Play("menu hacia logros");
 	}
 	
 	public virtual void boton_comic()
