@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Positions HUD text and textures as percentages of the screen. It runs on every frame, so it
@@ -82,6 +79,4 @@ public class AcomodamientoGUIVida : MonoBehaviour
 		insetAlto.height = tamGui * Screen.width / 100;
 		guiTextura.pixelInset = insetAlto;
 	}
-
-	public virtual void Main() {}
 }

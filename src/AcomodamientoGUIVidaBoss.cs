@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// The same percentage layout as the regular HUD, used for the boss HUD textures.
@@ -57,6 +54,4 @@ public class AcomodamientoGUIVidaBoss : MonoBehaviour
 		insetAlto.height = tamGui * Screen.width / 100;
 		guiTextura.pixelInset = insetAlto;
 	}
-
-	public virtual void Main() {}
 }

@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Zombie unlock shop. It spends one DNA point per unlock and saves the result to PlayerPrefs.
@@ -25,10 +22,6 @@ public class DesbloqueosZombies : MonoBehaviour
 	public AudioClip sonidoRechazo;
 	public GUIText cantidadAdnGui;
 	public GUIText cantidadAdnSombraGui;
-	
-	public DesbloqueosZombies()
-	{
-	}
 	
 	public virtual void Start()
 	{
@@ -96,6 +89,4 @@ public class DesbloqueosZombies : MonoBehaviour
 				Application.LoadLevel("LoadScreen");
 		}
 	}
-
-	public virtual void Main() {}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -199,13 +198,13 @@ public class MainMenu_Interfaz : MonoBehaviour
         // OnGUI runs several times per frame; each coroutine sets estado to "enTransicion" as it
         // starts, so a transition starts one coroutine, which sets the next state after its wait.
         if (estado == "transicionAB")
-            StartCoroutine_Auto(transicion_AB());
+            StartCoroutine(transicion_AB());
         if (estado == "transicionBA")
-            StartCoroutine_Auto(transicion_BA());
+            StartCoroutine(transicion_BA());
         if (estado == "transicionBC")
-            StartCoroutine_Auto(transicion_BC());
+            StartCoroutine(transicion_BC());
         if (estado == "transicionCB")
-            StartCoroutine_Auto(transicion_CB());
+            StartCoroutine(transicion_CB());
         if (estado == "SelectWorld")
         {
             // World buttons fill the right half of the screen in three bands of 30% height
@@ -555,9 +554,5 @@ public class MainMenu_Interfaz : MonoBehaviour
             {
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -7,7 +7,7 @@ public Camera camaraMenu ;
  public Transform escena;
 public Transform gui ;
 public void Start () {
-StartCoroutine_Auto(intro());
+StartCoroutine(intro());
 }
 public IEnumerator intro () {
 // Waits three seconds of splash before checking streamed levels.

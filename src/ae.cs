@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -29,9 +28,5 @@ public class ae : MonoBehaviour
         // Deph_zb sets draw order against other OnGUI scripts; higher depth draws behind.
         GUI.depth = Deph_zb;
         GUI.DrawTexture(cabeza_zombie, Zombie);
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -41,8 +41,4 @@ public class cambioTexturas : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

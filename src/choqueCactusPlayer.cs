@@ -35,8 +35,4 @@ public class choqueCactusPlayer : MonoBehaviour
             rigidbody.useGravity = true;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -22,8 +22,4 @@ public class creditos : MonoBehaviour
         if (!(Tiempo >= Time.timeSinceLevelLoad) && Application.GetStreamProgressForLevel("menuSeleccion Etapas") == 1)
             Application.LoadLevel("menuSeleccion Etapas");
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -21,8 +21,4 @@ public class deadLine : MonoBehaviour
             CORE.vida = 0;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -17,8 +17,4 @@ public class exploTamanio : MonoBehaviour
             transform.localScale.y - 0.01f,
             transform.localScale.z - 0.01f);
     }
-
-    public virtual void Main()
-    {
-    }
 }

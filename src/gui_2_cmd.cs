@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Main menu with three panels laid out as GUI groups. Only the menu group starts on screen; the
@@ -197,6 +194,4 @@ public class gui_2_cmd : MonoBehaviour
 	public virtual void boton_comic()
 	{
 	}
-
-	public virtual void Main() {}
 }

@@ -9,8 +9,4 @@ public class iman : MonoBehaviour
         if (c.name == "Iman")
             transform.position = Vector3.Lerp(transform.position, c.transform.position, Time.deltaTime * 10);
     }
-
-    public virtual void Main()
-    {
-    }
 }

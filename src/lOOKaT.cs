@@ -11,8 +11,4 @@ public class lOOKaT : MonoBehaviour
         // Re-aimed every frame so the facing follows a moving target.
         transform.LookAt(objetivo);
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -60,8 +60,4 @@ public class lluvia : MonoBehaviour
             RenderSettings.ambientLight = new Color(correccionColor, correccionColor, correccionColor, 1);
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

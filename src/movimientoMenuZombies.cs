@@ -156,8 +156,4 @@ public class movimientoMenuZombies : MonoBehaviour
                 velocidad += 0.01f;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

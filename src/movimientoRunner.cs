@@ -312,8 +312,4 @@ public class movimientoRunner : MonoBehaviour
         audio.pitch = r1;
         audio.Play();
     }
-
-    public virtual void Main()
-    {
-    }
 }

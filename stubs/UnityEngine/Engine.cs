@@ -381,8 +381,3 @@ namespace UnityEngine
         }
     }
 }
-
-// The scripts name these namespaces in using directives; nothing in them is called.
-namespace Boo.Lang { internal static class Namespace { } }
-namespace Boo.Lang.Runtime { internal static class Namespace { } }
-namespace UnityScript.Lang { internal static class Namespace { } }

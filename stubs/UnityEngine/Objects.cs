@@ -172,7 +172,6 @@ namespace UnityEngine
             if (Engine.Step(this, co)) coroutines.Add(co);
             return co;
         }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 
         public static void print(object message) { Debug.Log(message); }
     }
