@@ -29,14 +29,14 @@ public class CaerAlSuelo : MonoBehaviour {
 		if(c.gameObject.tag == "Suelo"){
 			if(c.relativeVelocity.magnitude > magnitud3){
 				camara.animation.Play();
-				Transform clone3 = (Transform)Instantiate(explo3, pos, Quaternion.EulerAngles(0,0,0 ) );
+				Instantiate(explo3, pos, Quaternion.EulerAngles(0,0,0 ) );
 			}
 			else if(c.relativeVelocity.magnitude > magnitud2){
 				camara.animation.Play();
-				Transform clone2 = (Transform)Instantiate(explo2, pos, Quaternion.EulerAngles(0,0,0 ) );
+				Instantiate(explo2, pos, Quaternion.EulerAngles(0,0,0 ) );
 			}
 			else if(c.relativeVelocity.magnitude > magnitud1){
-				Transform clone1 = (Transform)Instantiate(explo1, pos, Quaternion.EulerAngles(0,0,0 ) );
+				Instantiate(explo1, pos, Quaternion.EulerAngles(0,0,0 ) );
 				
 			}
 		}

@@ -10,9 +10,8 @@ public class FormaYrotacionObjetos : MonoBehaviour {
 	public void Start () {
 		if(rotacionActiva == true){
 			// Random yaw from 1 to 350 degrees keeps pitch and roll, varying repeated props.
-			float aux = Random.Range(1,350);
 			Vector3 angulos = transform.rotation.eulerAngles;
-			angulos.y = aux;
+			angulos.y = Random.Range(1,350);
 			transform.rotation = Quaternion.Euler(angulos); 
 		}
 		if(escalaActiva == true){

@@ -22,10 +22,9 @@ public class HumanoIA : MonoBehaviour
 		// Requires an object named "Player" in the scene, or Find returns null and .transform
 		// throws.
 		Player = GameObject.Find("Player").transform;
-		int rot = rotInicial;
 		var newRotation = transform.rotation;
 		Vector3 angulos = newRotation.eulerAngles;
-		angulos.y = rot;
+		angulos.y = rotInicial;
 		newRotation.eulerAngles = angulos;
 		transform.rotation = newRotation;
 		TiempoDolor = Time.time+tiempoDolor;
@@ -51,12 +50,12 @@ public class HumanoIA : MonoBehaviour
 		switch (estado)
 		{
 			case estados.Ocioso:
-				animation.CrossFade(("idle"));
+				animation.CrossFade("idle");
 				if (Vector3.Distance(Player.position,transform.position) < distanciaReaccion)
 					estado = estados.Miedoso;
 				break;
 			case estados.Miedoso:
-				animation.CrossFade(("run"));
+				animation.CrossFade("run");
 				vel = rigidbody.velocity;
 				if (direccion == true)
 				{
@@ -73,7 +72,7 @@ public class HumanoIA : MonoBehaviour
 				break;
 			
 			case estados.Dolor:
-				animation.CrossFade(("golpeado"));
+				animation.CrossFade("golpeado");
 				vel = rigidbody.velocity;
 				if (direccion == true)
 				{

@@ -17,7 +17,7 @@ if (c.gameObject.tag == "Player"){
 // Vertical push is added every physics step the player stays inside, so a longer stay means a
 // higher launch.
 c.rigidbody.AddForce(new Vector3(0, velocidad.y, 0), ForceMode .VelocityChange);
-(( c.GetComponent("movimientoRunner")  as movimientoRunner) ).boostVelocidad = velocidad.x * 5;
+(c.GetComponent("movimientoRunner") as movimientoRunner).boostVelocidad = velocidad.x * 5;
 c.rigidbody.useGravity = false;
 }
 }
@@ -26,7 +26,7 @@ if (c.gameObject.tag == "Player"){
 c.rigidbody.AddForce(new Vector3(0, velocidad.y, 0), ForceMode .VelocityChange);
 // One final push on exit, then gravity back on and the forward boost set to five times x.
 c.rigidbody.useGravity = true;
-(( c.GetComponent("movimientoRunner")  as movimientoRunner) ).boostVelocidad = velocidad.x * 5;
+(c.GetComponent("movimientoRunner") as movimientoRunner).boostVelocidad = velocidad.x * 5;
 Instantiate(explo, c.transform.position, transform.rotation);
 }
 }

@@ -48,7 +48,7 @@ public class LOGROS : MonoBehaviour {
 	/// </summary>
 	public virtual void Eliminar(){
 		if(puntFinal > 0){
-			Transform miLogroGUI = (Transform)(Instantiate(logroGUI, new Vector3(0,0,0), transform.rotation));
+			Instantiate(logroGUI, new Vector3(0,0,0), transform.rotation);
 		
 			LogroDesbloqueado.IDLogro = colaLogros[0];
 			// Shifts the remaining ids one slot toward the front.

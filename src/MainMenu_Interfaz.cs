@@ -515,8 +515,8 @@ public class MainMenu_Interfaz : MonoBehaviour
         float valorX,
         float valorY,
         float tam,
-        GUIStyle gui,
-        GUIStyle gui2,
+        GUIStyle estilo,
+        GUIStyle estiloBloqueado,
         string etapa
     )
     {
@@ -531,7 +531,7 @@ public class MainMenu_Interfaz : MonoBehaviour
                         Screen.width * tam
                     ),
                     string.Empty,
-                    gui))
+                    estilo))
             {
                 // The stage name is handed over through the static field before the LoadScreen
                 // scene is loaded.
@@ -550,7 +550,7 @@ public class MainMenu_Interfaz : MonoBehaviour
                         Screen.width * tam
                     ),
                     string.Empty,
-                    gui2))
+                    estiloBloqueado))
             {
             }
         }

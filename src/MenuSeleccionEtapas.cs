@@ -71,7 +71,7 @@ public class MenuSeleccionEtapas : MonoBehaviour
 	void OnGUI ()
 	{
 		// Dibujamos el fondo
-		GUI.DrawTexture (new Rect ((0), (0), Screen.width, Screen.height), fondo, ScaleMode.StretchToFill, true, 0);
+		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), fondo, ScaleMode.StretchToFill, true, 0);
 
 		// Mundo 1 Camera 1
 		GUI.BeginGroup (level_1);

@@ -60,17 +60,14 @@ void FixedUpdate () {
 
 	
 	if(teclado){
-	float newX = Input.GetAxis("Horizontal") * velocidad; 
 	Vector3 nuevaVelocidad = rigidbody.velocity;
 	// Horizontal movement drives the z axis, not x.
-	nuevaVelocidad.z = newX;
+	nuevaVelocidad.z = Input.GetAxis("Horizontal") * velocidad;
 	rigidbody.velocity = nuevaVelocidad;
 	}
 	else{
-	// The two negations cancel, so speed is acceleration.x times velocidad.
-	float newX  = -Input.acceleration.x * -velocidad;
 	Vector3 nuevaVelocidad = rigidbody.velocity;
-	nuevaVelocidad.z = newX;
+	nuevaVelocidad.z = Input.acceleration.x * velocidad;
 	rigidbody.velocity = nuevaVelocidad;
 	}
 }
@@ -112,8 +109,7 @@ void PlaySoundTaunt () {
 			audio.clip = audioTaunt6;
 		}
 		// Pitch lies between valMinSonido and valMaxSonido, e.g. 1 + 0.5*(2-1) = 1.5.
-		var pitch = (valMaxSonido - valMinSonido) * Random.value + valMinSonido;
-		audio.pitch = pitch;
+		audio.pitch = (valMaxSonido - valMinSonido) * Random.value + valMinSonido;
 		audio.Play();
 		}
 }

@@ -57,15 +57,13 @@ public class MovimientoBoss3 : MonoBehaviour
             }
         if (teclado)
         {
-            var newX = Input.GetAxis("Horizontal") * velocidad;
             var nuevaVelocidad = rigidbody.velocity;
-            nuevaVelocidad.z = newX;
+            nuevaVelocidad.z = Input.GetAxis("Horizontal") * velocidad;
             rigidbody.velocity = nuevaVelocidad;
             // Tilts the body on x by up to 10 degrees per step from input, with no clamp.
-            var nuevoAnguloX = rigidbody.rotation.eulerAngles.x + Input.GetAxis("Horizontal") * 10;
             var nuevaRotacion = rigidbody.rotation;
             var angulos = nuevaRotacion.eulerAngles;
-            angulos.x = nuevoAnguloX;
+            angulos.x = rigidbody.rotation.eulerAngles.x + Input.GetAxis("Horizontal") * 10;
             nuevaRotacion.eulerAngles = angulos;
             rigidbody.rotation = nuevaRotacion;
             // Also spins on z at up to 10 degrees per second.
@@ -73,10 +71,8 @@ public class MovimientoBoss3 : MonoBehaviour
         }
         else
         {
-            // Equal to acceleration.x * velocidad; the minus signs cancel.
-            var newX = -Input.acceleration.x * -velocidad;
             var nuevaVelocidad = rigidbody.velocity;
-            nuevaVelocidad.z = newX;
+            nuevaVelocidad.z = Input.acceleration.x * velocidad;
             rigidbody.velocity = nuevaVelocidad;
             transform.Rotate(new Vector3(0, 0, Input.acceleration.x * 10) * Time.deltaTime);
         }
@@ -124,8 +120,7 @@ public class MovimientoBoss3 : MonoBehaviour
                 audio.clip = audioTaunt6;
                 break;
         }
-        var pitch = (valMaxSonido - valMinSonido) * UnityEngine.Random.value + valMinSonido;
-        audio.pitch = pitch;
+        audio.pitch = (valMaxSonido - valMinSonido) * UnityEngine.Random.value + valMinSonido;
         audio.Play();
     }
 }

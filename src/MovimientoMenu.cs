@@ -31,7 +31,7 @@ if (Application . GetStreamProgressForLevel("LoadScreen") == 1) Application . Lo
 // Stage 3 shows only after more than 10000 of the stored distance; at exactly 10000 it stays
 // hidden.
 if ((posicion == 3 &&  PlayerPrefs . GetInt("cantCaminoRecorrido") > 10000)) {
-guiNum.text = string.Empty + "10000 KMS";
+guiNum.text = "10000 KMS";
 if (GUI. Button(new Rect(rect.x * Screen . width, rect.y * Screen . height, rect.width * Screen . width, rect.height * Screen . height), string.Empty, botonPlay)) {
 LOADSCREEN.cargarEtapa = "EtapaBossIntro1" ;
 if (Application . GetStreamProgressForLevel("LoadScreen") == 1) Application . LoadLevel("LoadScreen");

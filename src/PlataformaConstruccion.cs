@@ -9,10 +9,9 @@ public class PlataformaConstruccion : MonoBehaviour
 		// A scene object named "plataformaBase" must exist, or this throws. It receives a random
 		// yaw between 0 and 360 degrees.
 		baseTierra = GameObject.Find("plataformaBase");
-		float rTemp=Random.value*360;
-		Vector3 v3Temp=baseTierra.transform.localEulerAngles;
-		v3Temp.y=rTemp;
-		baseTierra.transform.localEulerAngles=v3Temp;
+		Vector3 angulos=baseTierra.transform.localEulerAngles;
+		angulos.y=Random.value*360;
+		baseTierra.transform.localEulerAngles=angulos;
 	}
 	
 	// Update is called once per frame

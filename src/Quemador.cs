@@ -9,8 +9,8 @@ public class Quemador : MonoBehaviour
 			
 			// The fire is spawned on the body at that hierarchy path and made its child, so it
 			// follows the player. Each entry adds another one.
-			Transform player = Instantiate(fuego, GameObject.Find("Player/Zombie/ZombieCuerpo").transform.position, transform.rotation) as Transform;
-			player.transform.parent = GameObject.Find("Player/Zombie/ZombieCuerpo").transform;
+			Transform nuevoFuego = Instantiate(fuego, GameObject.Find("Player/Zombie/ZombieCuerpo").transform.position, transform.rotation) as Transform;
+			nuevoFuego.parent = GameObject.Find("Player/Zombie/ZombieCuerpo").transform;
 			
 		}
 	}

@@ -77,9 +77,8 @@ public class SoldadoIA : MonoBehaviour
                     direccionActual = -1;
                     direccion = false;
                 }
-                var nuevaVelocidad = direccionActual * velocidad;
                 var velocidadCaminando = rigidbody.velocity;
-                velocidadCaminando.x = nuevaVelocidad;
+                velocidadCaminando.x = direccionActual * velocidad;
                 rigidbody.velocity = velocidadCaminando;
                 // Both checks run each frame; with distanciaAtaque below distanciaReaccion, the
                 // attack check wins when close.
@@ -106,9 +105,8 @@ public class SoldadoIA : MonoBehaviour
                     direccionActual = 1;
                     direccion = true;
                 }
-                var nuevaVelocidadInvertida = direccionActual * velocidad * 2;
                 var velocidadHuyendo = rigidbody.velocity;
-                velocidadHuyendo.x = nuevaVelocidadInvertida;
+                velocidadHuyendo.x = direccionActual * velocidad * 2;
                 rigidbody.velocity = velocidadHuyendo;
                 // Fleeing ends once the player is beyond distanciaReaccion.
                 if (Vector3.Distance(Player.position, transform.position) > distanciaReaccion)

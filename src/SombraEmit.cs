@@ -11,7 +11,7 @@ public void Update () {
 // Every tiempo seconds the trail shortens by 0.1 seconds, so it fades out over time.
 if (Tiempo >= Time . time == false) {
 Tiempo = tiempo + Time . time;
-(( gameObject.GetComponent("TrailRenderer")  as TrailRenderer) ).time = (( gameObject.GetComponent("TrailRenderer")  as TrailRenderer) ).time - 0.1f ;
+(gameObject.GetComponent("TrailRenderer") as TrailRenderer).time = (gameObject.GetComponent("TrailRenderer") as TrailRenderer).time - 0.1f ;
 }
 }
 }

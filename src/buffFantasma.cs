@@ -13,12 +13,12 @@ PlayerPrefs . SetInt("cantUsosBoost", PlayerPrefs . GetInt("cantUsosBoost") + 1)
 if (PlayerPrefs . GetInt("primeraVezFantasma") == 0) PlayerPrefs . SetInt("primeraVezFantasma", 1);
 // Cleared before spawning so a second enter in the same step cannot give the boost twice.
 activado = false;
-var  BuffFantasmaClon =  (Transform) Instantiate(fantasma, player.transform.position, player.transform.rotation);
-(( BuffFantasmaClon.GetComponent("movimientoRunner")  as movimientoRunner) ).BOOST = "fantasma";
+var  fantasmaClon =  (Transform) Instantiate(fantasma, player.transform.position, player.transform.rotation);
+(fantasmaClon.GetComponent("movimientoRunner") as movimientoRunner).BOOST = "fantasma";
 // Renamed so lookups by the name Player find the new body.
-BuffFantasmaClon.name = "Player";
+fantasmaClon.name = "Player";
 // Ghost floats, so gravity is off for it.
-BuffFantasmaClon.rigidbody.useGravity = false;
+fantasmaClon.rigidbody.useGravity = false;
 Destroy(player.gameObject);
 Destroy(gameObject);
 }

@@ -13,7 +13,7 @@ PlayerPrefs . SetInt("cantUsosBoost", PlayerPrefs . GetInt("cantUsosBoost") + 1)
 if (PlayerPrefs . GetInt("primeraVezIman") == 0) PlayerPrefs . SetInt("primeraVezIman", 1);
 activado = false;
 var  imanClon =  (Transform) Instantiate(ImanPlayer, player.transform.position, player.transform.rotation);
-(( imanClon.GetComponent("movimientoRunner")  as movimientoRunner) ).BOOST = "Iman";
+(imanClon.GetComponent("movimientoRunner") as movimientoRunner).BOOST = "Iman";
 // Keeps the name Player so lookups by name still find the player.
 imanClon.name = "Player";
 Destroy(player.gameObject);

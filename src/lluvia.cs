@@ -45,14 +45,12 @@ public class lluvia : MonoBehaviour
         if (!(Tiempo >= Time.time))
         {
             // Random pitch in [valMin, valMax), e.g. 1.3 + 0.7 * 0.5 = 1.65.
-            float r = (valMax - valMin) * UnityEngine.Random.value + valMin;
-            audio.pitch = r;
+            audio.pitch = (valMax - valMin) * UnityEngine.Random.value + valMin;
             audio.Play();
             correccionColor = 1;
-            float r1 = UnityEngine.Random.value * tiempoRandom;
             // The next strike waits tiempo plus up to tiempoRandom seconds, 1 to 6 with the
             // defaults.
-            Tiempo = Time.time + tiempo + r1;
+            Tiempo = Time.time + tiempo + UnityEngine.Random.value * tiempoRandom;
             RenderSettings.ambientLight = new Color(correccionColor, correccionColor, correccionColor, 1);
             yield return new WaitForSeconds(1);
             // Re-applies ambient light after one second using the value faded by Update meanwhile,

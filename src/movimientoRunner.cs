@@ -165,8 +165,7 @@ public class movimientoRunner : MonoBehaviour
             {
                 // The jump count is raised before salto reads it, so the first press is count 1.
                 cantSaltos++;
-                Vector2 c = new Vector2(0.5f, 0.5f);
-                salto(c);
+                salto(new Vector2(0.5f, 0.5f));
             }
         }
         else
@@ -174,8 +173,7 @@ public class movimientoRunner : MonoBehaviour
             if (Input.GetKeyUp(KeyCode.UpArrow) || Input.GetButtonUp("Fire1"))
             {
                 cantSaltos++;
-                Vector2 v = new Vector2(0.5f, 0.5f);
-                salto(v);
+                salto(new Vector2(0.5f, 0.5f));
             }
         }
         if (BOOST == "Gigante")
@@ -308,8 +306,7 @@ public class movimientoRunner : MonoBehaviour
             audio.clip = audioTaunt5;
         else
             audio.clip = audioTaunt6;
-        float r1 = (valMaxSonido - valMinSonido) * UnityEngine.Random.value + valMinSonido;
-        audio.pitch = r1;
+        audio.pitch = (valMaxSonido - valMinSonido) * UnityEngine.Random.value + valMinSonido;
         audio.Play();
     }
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class palomaIA : UnityEngine.MonoBehaviour
+public class palomaIA : MonoBehaviour
 {
     public float velocidad = 0.5f;
     public float velX = 0.5f;
@@ -19,13 +19,11 @@ public class palomaIA : UnityEngine.MonoBehaviour
         var randMin = UnityEngine.Random.value;
         // Base velocidad and velX are added per frame without deltaTime, so speed depends on frame
         // rate; only the random part is scaled.
-        var nuevaY = transform.position.y + (velocidad + randMin * Time.deltaTime);
         var posicionY = transform.position;
-        posicionY.y = nuevaY;
+        posicionY.y = transform.position.y + (velocidad + randMin * Time.deltaTime);
         transform.position = posicionY;
-        var nuevaX = transform.position.x + (velX + randMin * Time.deltaTime);
         var posicionX = transform.position;
-        posicionX.x = nuevaX;
+        posicionX.x = transform.position.x + (velX + randMin * Time.deltaTime);
         transform.position = posicionX;
     }
 }

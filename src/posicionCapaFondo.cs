@@ -11,10 +11,9 @@ public class posicionCapaFondo : MonoBehaviour
     {
         // Layer x follows the player scaled by indiceCambio, e.g. player at 1000 with 0.001 and
         // offset 1 gives x = 2.
-        var newPosIni = player.position.x * indiceCambio + posOffSet;
         var posicion = transform.position;
-        posicion.x = newPosIni;
+        posicion.x = player.position.x * indiceCambio + posOffSet;
         transform.position = posicion;
-        print(player.transform.position);
+        print(player.position);
     }
 }

@@ -10,7 +10,6 @@ public class sonidoRanom : MonoBehaviour
     public virtual void Start()
     {
         // Sets pitch only; playback is left to the AudioSource.
-        var rand = UnityEngine.Random.Range(valMin, valMax);
-        audio.pitch = rand;
+        audio.pitch = UnityEngine.Random.Range(valMin, valMax);
     }
 }
