@@ -16,13 +16,13 @@ var  distanciaY =  transform.position.y - player.position.y;
 print(distanciaX + "<" + disMaxX);
 // Within disMaxX ahead, or anywhere behind, the fast speed moves it forward; unless past disMaxX
 // behind, the medium speed moves it back, so far ahead it falls back toward the player.
-if (distanciaX >= disMaxX == false) {
+if (distanciaX < disMaxX) {
 var  pos =  transform.position ;
 pos.x = transform.position.x + velocidadRapidaX * Time.deltaTime ;
 transform.position = pos ;
 print("rapid");
 }
-if (distanciaX <= -disMaxX == false) {
+if (distanciaX > -disMaxX) {
 var  pos =  transform.position ;
 pos.x = transform.position.x - velocidadMediaX * Time.deltaTime ;
 transform.position = pos ;
@@ -30,12 +30,12 @@ print("media");
 }
 // Vertical follow uses the fast speed both ways, up when not far above and down when not far
 // below.
-if (distanciaY >= disMaxY == false) {
+if (distanciaY < disMaxY) {
 var  pos =  transform.position ;
 pos.y = transform.position.y + velocidadRapidaY * Time.deltaTime ;
 transform.position = pos ;
 }
-if (distanciaY <= -disMaxY == false) {
+if (distanciaY > -disMaxY) {
 var  pos =  transform.position ;
 pos.y = transform.position.y - velocidadRapidaY * Time.deltaTime ;
 transform.position = pos ;

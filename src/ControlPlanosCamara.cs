@@ -11,14 +11,14 @@ public Vector2 restriccionMax  = new Vector2(300, 1.3f)  ;
 public Vector2 restriccionMin  = new Vector2(-120, 0)  ;
 public void Update () {
 // Past either x limit, both the foreground and the camera are pinned to that limit.
-if (restriccionMin.x <= PrimerPlano.position.x == false){
+if (restriccionMin.x > PrimerPlano.position.x){
 var  posPlano =  PrimerPlano.position ;
 posPlano.x = restriccionMin.x ;
 PrimerPlano.position = posPlano ;
 var  posCamara =  camara.position ;
 posCamara.x = restriccionMin.x ;
 camara.position = posCamara ;
-}else if (restriccionMax.x >= PrimerPlano.position.x == false){
+}else if (restriccionMax.x < PrimerPlano.position.x){
 var  posPlano =  PrimerPlano.position ;
 posPlano.x = restriccionMax.x ;
 PrimerPlano.position = posPlano ;

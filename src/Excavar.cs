@@ -18,7 +18,7 @@ Tiempo = tiempo + tiempoRandom * Random.value;
 }
 public void OnTriggerStay (Collider c) {
 // Fires while touching the tagged surface, at most once per tiempo plus random jitter.
-if ((c.tag == conQueColisiono && Time . time <= Tiempo == false)) {
+if ((c.tag == conQueColisiono && Time . time > Tiempo)) {
 Tiempo = Time . time + tiempo + tiempoRandom * Random.value;
 if (colisionPared)Instantiate(Explo2, transform.position, Quaternion .Euler(0, 0, 0)) ; else Instantiate(Explo, transform.position, Quaternion .Euler(0, 0, 0));
 }

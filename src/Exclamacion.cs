@@ -14,7 +14,7 @@ TiempoSpawn = Time . time + tiempoSpawn;
 }
 public void OnTriggerStay (Collider c) {
 // Rate-limits spawns to one per tiempoSpawn while the player stays inside.
-if ((c.gameObject.tag == "Player" && Time . time <= TiempoSpawn == false)) {
+if ((c.gameObject.tag == "Player" && Time . time > TiempoSpawn)) {
 TiempoSpawn = Time . time + tiempoSpawn;
 Instantiate(ExclamacionPrefabs, ptoSpawn, transform.rotation);
 }

@@ -41,22 +41,22 @@ if (Application . GetStreamProgressForLevel("LoadScreen") == 1) Application . Lo
 public void cambiarNumero () {
 // Each stage covers 10 units of x: below 7 is stage 1, 7 to under 17 is stage 2, and so on. At 67
 // or beyond, posicion keeps its last value.
-if (transform.position.x >= 7 == false) posicion = 1 ; else if (transform.position.x >= 17 == false) posicion = 2 ; else if (transform.position.x >= 27 == false) posicion = 3 ; else if (transform.position.x >= 37 == false) posicion = 4 ; else if (transform.position.x >= 47 == false) posicion = 5 ; else if (transform.position.x >= 57 == false) posicion = 6 ; else if (transform.position.x >= 67 == false) posicion = 7 ;
+if (transform.position.x < 7) posicion = 1 ; else if (transform.position.x < 17) posicion = 2 ; else if (transform.position.x < 27) posicion = 3 ; else if (transform.position.x < 37) posicion = 4 ; else if (transform.position.x < 47) posicion = 5 ; else if (transform.position.x < 57) posicion = 6 ; else if (transform.position.x < 67) posicion = 7 ;
 }
 public void Update () {
 // Clamps x into [minPos, maxPos] before any movement is applied this frame.
-if (transform.position.x >= minPos == false) {
+if (transform.position.x < minPos) {
 var  posMinima =  transform.position ;
 posMinima.x = minPos ;
 transform.position = posMinima ;
 }
-if (transform.position.x <= maxPos == false) {
+if (transform.position.x > maxPos) {
 var  posMaxima =  transform.position ;
 posMaxima.x = maxPos ;
 transform.position = posMaxima ;
 }
 // Speeds within one 0.01 step of zero snap to zero so the menu comes to rest.
-if ((velocidad >= 0.01f == false && velocidad <= -0.01f == false))velocidad = 0 ;
+if ((velocidad < 0.01f && velocidad > -0.01f))velocidad = 0 ;
 cambiarNumero ();
 if (Input . touchCount > 0) if (Input . GetTouch(0).phase == TouchPhase.Moved) {
 // Finger drag sets the speed; a 50-pixel delta gives 2 units. It is applied here and again below,
@@ -70,10 +70,10 @@ var  posFinal =  transform.position ;
 posFinal.x = transform.position.x - velocidad ;
 transform.position = posFinal ;
 // Every tiempo seconds the speed drops 0.01 toward zero, giving the swipe its coasting slowdown.
-if (Tiempo >= Time . time == false) {
+if (Tiempo < Time . time) {
 Tiempo = Time . time + tiempo ;
-if (velocidad <= 0 == false) velocidad -= 0.01f ;
-else if (velocidad >= 0 == false) velocidad += 0.01f ;
+if (velocidad > 0) velocidad -= 0.01f ;
+else if (velocidad < 0) velocidad += 0.01f ;
 }
 }
 }

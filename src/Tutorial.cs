@@ -13,7 +13,7 @@ Tiempo = Time . time + Tiempo;
 }
 public void Update () {
 // While the player stays inside, the hint toggles each tiempo, giving a blink.
-if ((enTrigger && Tiempo >= Time . time == false)) {
+if ((enTrigger && Tiempo < Time . time)) {
 Tiempo = Time . time + tiempo;
 activoTextura = !activoTextura;
 print(activoTextura);

@@ -62,11 +62,11 @@ level_5 = new Rect(Screen.width*4,0,Screen.width,Screen.height);
         
         
         // At either end panel a swipe beyond the end is just cleared.
-        if(!(touchDelta.x >= -1) && anim == 4)esperar();
-        else if(!(touchDelta.x <= 1) && anim == 0)esperar();
+        if(touchDelta.x < -1 && anim == 4)esperar();
+        else if(touchDelta.x > 1 && anim == 0)esperar();
         
-        else if(!(touchDelta.x > -1))mover1();
-        else if(!(touchDelta.x < 1))mover2();
+        else if(touchDelta.x <= -1)mover1();
+        else if(touchDelta.x >= 1)mover2();
         
         }
 	

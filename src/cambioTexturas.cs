@@ -23,7 +23,7 @@ public class cambioTexturas : MonoBehaviour
 
     public virtual void Update()
     {
-        if (!(Tiempo >= Time.time))
+        if (Tiempo < Time.time)
         {
             Tiempo = Time.time + tiempo;
             // The counter is advanced before the texture is chosen, so the cycle shows textura2,

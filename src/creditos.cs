@@ -19,7 +19,7 @@ public class creditos : MonoBehaviour
     {
         // Leaves the credits only after Tiempo seconds in this level and once the menu level is
         // fully streamed.
-        if (!(Tiempo >= Time.timeSinceLevelLoad) && Application.GetStreamProgressForLevel("menuSeleccion Etapas") == 1)
+        if (Tiempo < Time.timeSinceLevelLoad && Application.GetStreamProgressForLevel("menuSeleccion Etapas") == 1)
             Application.LoadLevel("menuSeleccion Etapas");
     }
 }

@@ -8,7 +8,7 @@ public class exploTamanio : MonoBehaviour
     {
         // Below 0.3 the scale snaps back to 0.3, so the object shrinks from its start size and
         // then pulses between about 0.29 and 0.3.
-        if (!(transform.localScale.x >= 0.3f))
+        if (transform.localScale.x < 0.3f)
         {
             transform.localScale = new Vector3(.3f, .3f, .3f);
         }

@@ -33,7 +33,7 @@ public class lluvia : MonoBehaviour
 
     public virtual void Update()
     {
-        if (!(correccionColor <= 0.4f))
+        if (correccionColor > 0.4f)
             correccionColor -= 0.05f;
         // A coroutine is started every frame; it only does work once the timer has expired,
         // otherwise it ends at once.
@@ -42,7 +42,7 @@ public class lluvia : MonoBehaviour
 
     public virtual IEnumerator Trueno()
     {
-        if (!(Tiempo >= Time.time))
+        if (Tiempo < Time.time)
         {
             // Random pitch in [valMin, valMax), e.g. 1.3 + 0.7 * 0.5 = 1.65.
             audio.pitch = (valMax - valMin) * UnityEngine.Random.value + valMin;

@@ -116,13 +116,13 @@ public class movimientoMenuZombies : MonoBehaviour
     {
         // Position is clamped to [minPos, maxPos] before any movement this frame, so one frame may
         // overshoot before the next clamp.
-        if (!(transform.position.x >= minPos))
+        if (transform.position.x < minPos)
             transform.position = new Vector3(minPos, transform.position.y, transform.position.z);
-        if (!(transform.position.x <= maxPos))
+        if (transform.position.x > maxPos)
             transform.position = new Vector3(maxPos, transform.position.y, transform.position.z);
         // Values within one 0.01 step of zero are snapped to zero so the drift stops instead of
         // creeping.
-        if (!(velocidad >= 0.01f) && !(velocidad <= -0.01f))
+        if (velocidad < 0.01f && velocidad > -0.01f)
             velocidad = 0;
         cambiarNumero();
         if (Input.touchCount > 0)
@@ -145,14 +145,14 @@ public class movimientoMenuZombies : MonoBehaviour
             transform.position.y,
             transform.position.z);
         // Every tiempo seconds the speed steps 0.01 toward zero, giving an inertial slowdown.
-        if (!(Tiempo >= Time.time))
+        if (Tiempo < Time.time)
         {
             Tiempo = Time.time + tiempo;
             // Only one check runs per step; a speed left within a step of zero is snapped to zero
             // on the next frame.
-            if (!(velocidad <= 0))
+            if (velocidad > 0)
                 velocidad -= 0.01f;
-            else if (!(velocidad >= 0))
+            else if (velocidad < 0)
                 velocidad += 0.01f;
         }
     }

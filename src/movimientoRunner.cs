@@ -131,11 +131,11 @@ public class movimientoRunner : MonoBehaviour
         else
             camara.camera.fieldOfView = camara.camera.fieldOfView + velCam;
         // Keeps timeScale from reaching zero, so the game is never fully frozen.
-        if (!(Time.timeScale >= .01f))
+        if (Time.timeScale < .01f)
             Time.timeScale = .01f;
-        if (!(camara.camera.fieldOfView >= camMinZoom))
+        if (camara.camera.fieldOfView < camMinZoom)
             camara.camera.fieldOfView = camMinZoom;
-        if (!(camara.camera.fieldOfView <= camMaxZoom))
+        if (camara.camera.fieldOfView > camMaxZoom)
             camara.camera.fieldOfView = camMaxZoom;
     }
 
@@ -143,11 +143,11 @@ public class movimientoRunner : MonoBehaviour
     {
         // Every tiempoBoost seconds the extra speed drops by boostVelCambio and is kept from going
         // negative.
-        if (!(TiempoBoost >= Time.timeSinceLevelLoad))
+        if (TiempoBoost < Time.timeSinceLevelLoad)
         {
             TiempoBoost = tiempoBoost + Time.timeSinceLevelLoad;
             boostVelocidad -= boostVelCambio;
-            if (!(boostVelocidad >= 0))
+            if (boostVelocidad < 0)
                 boostVelocidad = 0;
         }
         // Horizontal speed is rebuilt every frame from base speed, boost and device tilt; vertical
@@ -183,7 +183,7 @@ public class movimientoRunner : MonoBehaviour
             camara.audio.pitch = 1;
             // When the boost timer ends this runner is replaced by a small zombie in normal mode
             // named "Player", and this object is destroyed.
-            if (!(TiempoGigante >= Time.timeSinceLevelLoad))
+            if (TiempoGigante < Time.timeSinceLevelLoad)
             {
                 Transform newZombie = (Transform) Instantiate(zombieChico, transform.position, transform.rotation);
                 ((movimientoRunner) newZombie.GetComponent(typeof(movimientoRunner))).BOOST = "normal";
@@ -192,7 +192,7 @@ public class movimientoRunner : MonoBehaviour
             }
         }
         // The magnet boost ends the same way but keeps the current music pitch.
-        if (BOOST == "Iman" && !(TiempoGigante >= Time.timeSinceLevelLoad))
+        if (BOOST == "Iman" && TiempoGigante < Time.timeSinceLevelLoad)
         {
             Transform newZombie = (Transform) Instantiate(zombieChico, transform.position, transform.rotation);
             ((movimientoRunner) newZombie.GetComponent(typeof(movimientoRunner))).BOOST = "normal";
@@ -204,7 +204,7 @@ public class movimientoRunner : MonoBehaviour
         if (BOOST == "fuego")
         {
             camara.audio.pitch = 1.2f;
-            if (!(TiempoGigante >= Time.timeSinceLevelLoad))
+            if (TiempoGigante < Time.timeSinceLevelLoad)
             {
                 Transform newZombie = (Transform) Instantiate(zombieChico, transform.position, transform.rotation);
                 ((movimientoRunner) newZombie.GetComponent(typeof(movimientoRunner))).BOOST = "normal";
@@ -215,7 +215,7 @@ public class movimientoRunner : MonoBehaviour
         if (BOOST == "fantasma")
         {
             camara.audio.pitch = 0.8f;
-            if (!(TiempoGigante >= Time.timeSinceLevelLoad))
+            if (TiempoGigante < Time.timeSinceLevelLoad)
             {
                 Transform newZombie = (Transform) Instantiate(zombieChico, transform.position, transform.rotation);
                 ((movimientoRunner) newZombie.GetComponent(typeof(movimientoRunner))).BOOST = "normal";
