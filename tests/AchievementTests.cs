@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 22: LOGROS queues what PlayerPrefs reached; LogroDesbloqueado shows one popup.</summary>
+/// <summary>LOGROS queues what PlayerPrefs reached; LogroDesbloqueado shows one popup.</summary>
 public class AchievementTests : Game
 {
 	static void Logros(string idioma) { Scenes.Add<LOGROS>("LOGROS").logroGUI = Scenes.Popup(idioma).transform; }

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 19 to 21: enemies, the pig boss and the boss stages 2 and 3.</summary>
+/// <summary>Enemies, the pig boss and the boss stages 2 and 3.</summary>
 public class EnemyTests : Game
 {
 	static GameObject player;
@@ -23,7 +23,7 @@ public class EnemyTests : Game
 		return enemy;
 	}
 
-	// Job 19: enemies.
+	// Enemies.
 	[Fact]
 	public void HumansFleeSoldiersChaseAndShootByPersonality()
 	{
@@ -126,7 +126,7 @@ public class EnemyTests : Game
 		Assert.Equal(new[] { 10f }, new[] { GameObject.Find("Cactus").transform.position.x });
 	}
 
-	// Job 20: the pig boss.
+	// The pig boss.
 	static CORE_BOSS1 PigStage()
 	{
 		Player(new Vector3(0, 0, 0));
@@ -229,7 +229,7 @@ public class EnemyTests : Game
 		Assert.Null(GameObject.Find("Tierra"));
 	}
 
-	// Job 21: boss stages 2 and 3.
+	// Boss stages 2 and 3.
 	[Fact]
 	public void BossStageLivesAndDeath()
 	{

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 24 and 25: level building, and the camera and scenery effects.</summary>
+/// <summary>Level building, and the camera and scenery effects.</summary>
 public class LevelTests : Game
 {
 	static Collider Player()
@@ -12,7 +12,7 @@ public class LevelTests : Game
 		return player.AddComponent<Collider>();
 	}
 
-	// Job 24: level building.
+	// Level building.
 	[Fact]
 	public void NextPlatformIsMadeOnceAndPiecesTurnSizeAndSpawn()
 	{
@@ -68,7 +68,7 @@ public class LevelTests : Game
 		Assert.Null(GameObject.Find("Signo"));
 	}
 
-	// Job 25: camera and scenery effects.
+	// Camera and scenery effects.
 	[Fact]
 	public void CameraFollowsAndLayersMoveWithinTheirLimits()
 	{

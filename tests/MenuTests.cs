@@ -2,12 +2,12 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 2 to 11: the menus, static screens, loading screens and intros.</summary>
+/// <summary>The menus, static screens, loading screens and intros.</summary>
 public class MenuTests : Game
 {
 	static string Clip(Component c) { return c.GetComponent<Animation>().lastPlayed; }
 
-	// Job 2: world picker by swipe (MenuSeleccionEtapas and au).
+	// World picker by swipe (MenuSeleccionEtapas and au).
 	[Fact]
 	public void SwipeMovesOnePanelAndWorldOneLoads()
 	{
@@ -57,7 +57,7 @@ public class MenuTests : Game
 		Assert.Equal("mundo2", Application.loadedLevelName);
 	}
 
-	// Job 3: stage grid (am).
+	// Stage grid (am).
 	[Fact]
 	public void StageGridLocksByKeyAndSendsTheStageNamed()
 	{
@@ -76,7 +76,7 @@ public class MenuTests : Game
 		Assert.Equal("LoadScreen", Application.loadedLevelName);
 	}
 
-	// Job 4: stage carousel (MenuSeleccionEtapas2).
+	// Stage carousel (MenuSeleccionEtapas2).
 	static MenuSeleccionEtapas2 Carousel()
 	{
 		var menu = Scenes.Art(new GameObject("Carousel").AddComponent<MenuSeleccionEtapas2>());
@@ -124,7 +124,7 @@ public class MenuTests : Game
 		Assert.True(gear.rotation.eulerAngles.z > 10);
 	}
 
-	// Job 5: scroll menus (MovimientoMenu, movimientoMenuZombies).
+	// Scroll menus (MovimientoMenu, movimientoMenuZombies).
 	[Fact]
 	public void DragSetsSpeedThatEasesAndTheNumberFollows()
 	{
@@ -181,7 +181,7 @@ public class MenuTests : Game
 		Assert.Equal("Etapa1-1", LOADSCREEN.cargarEtapa);
 	}
 
-	// Job 6: zombie unlock shop (DesbloqueosZombies).
+	// Zombie unlock shop (DesbloqueosZombies).
 	[Fact]
 	public void ShopBuysALockedZombieWithOneDnaAndRejectsWithoutDna()
 	{
@@ -221,7 +221,7 @@ public class MenuTests : Game
 		Assert.Equal("LoadScreen", Application.loadedLevelName);
 	}
 
-	// Job 7: four-button animated menus (menu_principal, GUI_Main_menu_animada).
+	// Four-button animated menus (menu_principal, GUI_Main_menu_animada).
 	[Fact]
 	public void PressedButtonGrowsForAMomentAndPlayLoadsStageSelection()
 	{
@@ -247,7 +247,7 @@ public class MenuTests : Game
 		Assert.Equal("select_stage", Application.loadedLevelName);
 	}
 
-	// Job 8: stage list and back buttons (Stage_selection, retroceder).
+	// Stage list and back buttons (Stage_selection, retroceder).
 	[Fact]
 	public void StageListLoadsEachStageAndBackButtonsLoadTheirLevels()
 	{
@@ -271,7 +271,7 @@ public class MenuTests : Game
 		Assert.Equal("mundo1", Application.loadedLevelName);
 	}
 
-	// Job 9: sliding-panel menu (gui_2_cmd).
+	// Sliding-panel menu (gui_2_cmd).
 	[Fact]
 	public void SlidingPanelsPlayTheirClipsLoadStagesAndScroll()
 	{
@@ -308,7 +308,7 @@ public class MenuTests : Game
 		Click(back.rect.x + 5, back.rect.y + 5);
 	}
 
-	// Job 10: static screens (achievement_menu, ah, ae).
+	// Static screens (achievement_menu, ah, ae).
 	[Fact]
 	public void StaticScreensDrawAtTheSizesTheirCommentsGive()
 	{
@@ -334,7 +334,7 @@ public class MenuTests : Game
 		Assert.Equal(new Rect(0, 0, 1200, 720), Drawn("Zombie").rect);
 	}
 
-	// Job 11: loading screens, splash, credits and intros.
+	// Loading screens, splash, credits and intros.
 	[Fact]
 	public void LoadingArtFollowsTheTargetAndTheTargetLoads()
 	{

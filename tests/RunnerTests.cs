@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 12 to 18: the runner in the example's stage 1-1, its HUD, pause, damage, pickups,
+/// <summary>The runner in the example's stage 1-1, its HUD, pause, damage, pickups,
 /// boosts and the things it touches.</summary>
 public class RunnerTests : Game
 {
@@ -11,7 +11,7 @@ public class RunnerTests : Game
 	static Collider PlayerCollider() { return Player().GetComponent<Collider>(); }
 	static float Fov() { return GameObject.Find("Main Camera").GetComponent<Camera>().fieldOfView; }
 
-	// Job 12: run and jump.
+	// Run and jump.
 	[Fact]
 	public void RunnerRunsJumpsTwiceAtMostAndTheCameraZooms()
 	{
@@ -117,7 +117,7 @@ public class RunnerTests : Game
 		Assert.NotNull(GameObject.Find("Puertas"));
 	}
 
-	// Job 13: HUD and stats.
+	// HUD and stats.
 	[Fact]
 	public void HudShowsScoreDistanceLivesMeterAndAirtime()
 	{
@@ -185,7 +185,7 @@ public class RunnerTests : Game
 		Assert.Equal("4", km.guiKlm.text);
 	}
 
-	// Job 14: pause menu.
+	// Pause menu.
 	[Fact]
 	public void TopTouchPausesAndTheMenuResumesLeavesOrQuits()
 	{
@@ -216,7 +216,7 @@ public class RunnerTests : Game
 		Assert.False(CORE.pausa);
 	}
 
-	// Job 15: damage and death.
+	// Damage and death.
 	static AplicarDanio Danger(bool continuo, bool boss)
 	{
 		var hit = Scenes.Add<AplicarDanio>("Peligro");
@@ -299,7 +299,7 @@ public class RunnerTests : Game
 		Assert.Equal(0, CORE.vida);
 	}
 
-	// Job 16: pickups.
+	// Pickups.
 	[Fact]
 	public void BrainCountsLeavesPointsAndFillsTheMeter()
 	{
@@ -353,7 +353,7 @@ public class RunnerTests : Game
 		Assert.True(meter == null);
 	}
 
-	// Job 17: boosts.
+	// Boosts.
 	static movimientoRunner Boosted(string name)
 	{
 		var boosted = Scenes.Runner(name, Vector3.zero);
@@ -425,7 +425,7 @@ public class RunnerTests : Game
 		Assert.True(Player().GetComponent<Rigidbody>().useGravity);
 	}
 
-	// Job 18: breakables and contacts.
+	// Breakables and contacts.
 	[Fact]
 	public void BreakableBreaksAboveItsStrengthAndCountsHumans()
 	{

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 23: the stage's end (FinalizarEtapa) in the example's stage 1-1.</summary>
+/// <summary>The stage's end (FinalizarEtapa) in the example's stage 1-1.</summary>
 public class StageEndTests : Game
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: the title menu (MainMenu_Interfaz) with LOADSCREEN, as the example wires them.</summary>
+/// <summary>The title menu (MainMenu_Interfaz) with LOADSCREEN, as the example wires them.</summary>
 public class TitleMenuTests : Game
 {
 	static MainMenu_Interfaz Menu() { return GameObject.Find("Menu").GetComponent<MainMenu_Interfaz>(); }
