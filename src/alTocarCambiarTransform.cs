@@ -5,7 +5,6 @@ public class alTocarCambiarTransform : MonoBehaviour {
 public float fortaleza  = 1 ;
 public Transform cambio ;
 public bool soloZombie  = true ;
-private GUITexture GUIPuntos ;
 public float escalaGrande  = 0.05f ;
 public bool esHumano ;
 public void OnCollisionEnter (Collision collision) {

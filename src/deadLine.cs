@@ -4,8 +4,6 @@ using UnityEngine;
 [Serializable]
 public class deadLine : MonoBehaviour
 {
-    private Transform core;
-
     public virtual void Start()
     {
         GameObject.Find("CORE");
