@@ -9,14 +9,14 @@ public class palomaIA : MonoBehaviour
     public virtual void Start()
     {
         // Half chance to fly left instead of right.
-        var rand = UnityEngine.Random.value * 6;
+        var rand = Random.value * 6;
         if (rand < 3)
             velX *= -1;
     }
 
     public virtual void Update()
     {
-        var randMin = UnityEngine.Random.value;
+        var randMin = Random.value;
         // Base velocidad and velX are added per frame without deltaTime, so speed depends on frame
         // rate; only the random part is scaled.
         var posicionY = transform.position;

@@ -14,6 +14,6 @@ public class posEscalaRandom : MonoBehaviour
     {
         // Offsets from the placed position, not an absolute spot; each axis independently within
         // its range.
-        transform.position += new Vector3(UnityEngine.Random.Range(pos1X, pos2X), UnityEngine.Random.Range(pos1Y, pos2Y), UnityEngine.Random.Range(pos1Z, pos2Z));
+        transform.position += new Vector3(Random.Range(pos1X, pos2X), Random.Range(pos1Y, pos2Y), Random.Range(pos1Z, pos2Z));
     }
 }
