@@ -86,11 +86,11 @@ public class MovimientoNoRigido : MonoBehaviour
 		switch (estado) {
 				case "enSuelo":
 				zombi.animation.CrossFade ("idle");
-				Quaternion newRot10 = transform.rotation;
-				Vector3 vec10 = newRot10.eulerAngles;
-				vec10.z = transform.rotation.eulerAngles.z - velocidadRotacion;
-				newRot10.eulerAngles = vec10;
-				transform.rotation = newRot10;
+				Quaternion newRotSuelo = transform.rotation;
+				Vector3 vecSuelo = newRotSuelo.eulerAngles;
+				vecSuelo.z = transform.rotation.eulerAngles.z - velocidadRotacion;
+				newRotSuelo.eulerAngles = vecSuelo;
+				transform.rotation = newRotSuelo;
 				c.SimpleMove (Vector3.right * velocidadBaseDelante / 10);
 				
 				if(Input.GetAxis("Vertical")>0)
